@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace BRIDATIX
+{
+    static class Program
+    {
+        /// <summary>
+        /// Starts the program on the language window, which ends the program when it closes.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new OptionLangageMainForm());
+        }
+    }
+}
