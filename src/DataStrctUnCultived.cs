@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -2400,6 +2401,30 @@ MessageBoxDefaultButton.Button1);
                 MessageBox.Show("Error: DataStrctUnCultived::CalculatingBiomassValues_Simple(...) :  " + e.Message);
             }
             return 0;
+        }
+        /// <summary>
+        /// Biomass per hectare of each plot: the biomass of all its trees, every species, from
+        /// TreeBiomass, divided by PlotArea in hectares. The plot number is the key.
+        /// </summary>
+        public Dictionary<int, double> Calculating_TreeBiomassPerPlot(double PlotArea)
+        {
+            Dictionary<int, double> plotBiomass = new Dictionary<int, double>();
+            try
+            {
+                if (TreeBiomass != null)
+                {
+                    foreach (var pair in TreeBiomass)
+                    {
+                        plotBiomass.Add(pair.Key, pair.Value.Values.Sum(trees => trees.Values.Sum()) / PlotArea);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Debug.WriteLine(e.Message);
+                MessageBox.Show("Error: DataStrctUnCultived::Calculating_TreeBiomassPerPlot(...) :  " + e.Message);
+            }
+            return plotBiomass;
         }
         public void UpperStringTest()
         {
