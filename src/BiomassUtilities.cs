@@ -412,6 +412,40 @@ namespace BRIDATIX
     }
 
     /// <summary>
+    /// Writes every custom equation, one species a line, in the format that
+    /// ImportingTxtFile_CustomParams reads: code, equation number, diameter, height and biomass
+    /// units, then the parameters. An existing file is replaced.
+    /// </summary>
+    public static void WrittingInFile_CustomParams(string path)
+    {
+      try
+      {
+        using (StreamWriter file = new StreamWriter(path))
+        {
+          if (CustomParamsDic != null && CustomUnitParmDic != null)
+          {
+            foreach (KeyValuePair<string, Dictionary<int, List<double>>> custom in CustomParamsDic)
+            {
+              NouedUnits units = CustomUnitParmDic[custom.Key];
+              foreach (KeyValuePair<int, List<double>> equation in custom.Value)
+              {
+                List<string> fields = new List<string> { custom.Key, equation.Key.ToString(),
+                  units.UnitsDiam.ToString(), units.UnitsHeigth.ToString(), units.UnitsBiomas.ToString() };
+                fields.AddRange(equation.Value.Select(parameter => parameter.ToString("R")));
+                file.WriteLine(string.Join(" ", fields));
+              }
+            }
+          }
+        }
+      }
+      catch (Exception ex)
+      {
+        System.Diagnostics.Debug.WriteLine(ex.Message);
+        MessageBox.Show("Error:  BiomassUtilities::WrittingInFile_CustomParams()  " + ex.Message);
+      }
+    }
+
+    /// <summary>
     /// Returns true only when the count exactly matches the equation: 16 needs 1 parameter; 1, 3,
     /// 4, 5, 8, 13 and 14 need 2; 2, 6, 15 and 17 need 3; 9 to 12, 18 and 19 need 4; 7 needs 5. Any
     /// other id, for example 0 or 20, is always rejected.
