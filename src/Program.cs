@@ -12,7 +12,6 @@ namespace BRIDATIX
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new OptionLangageMainForm());
         }
     }

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BRIDATIX.Tests
+{
+    /// <summary>
+    /// Runs a test body on its own Windows Forms thread. A timer on that thread answers each message
+    /// box (its text is kept in Messages) and hands each other modal window to OnModal, so that no
+    /// dialog is left waiting.
+    /// </summary>
+    static class Ui
+    {
+        public static List<string> Messages = new List<string>();
+        public static Func<string, DialogResult> Answer;
+        public static Action<Form> OnModal;
+
+        static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                Messages = new List<string>();
+                Answer = text => DialogResult.OK;
+                OnModal = form => form.Close();
+                BiomassUtilities.Lng = "English";
+                BiomassUtilities.cleannigCustomDictonaries();
+                HashSet<Form> handled = new HashSet<Form>();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 30 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (!form.Visible || !handled.Add(form)) continue;
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            string text = (string)MessageText.GetValue(form);
+                            Messages.Add(text);
+                            form.DialogResult = Answer(text);
+                        }
+                        else if (form.Modal)
+                            OnModal(form);
+                    }
+                };
+                timer.Start();
+                try { body(); }
+                catch (Exception e) { error = e; }
+                finally
+                {
+                    timer.Stop();
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("a window waited for an answer");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>The visible window of type T (the only one).</summary>
+        public static T Window<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single(form => form.Visible);
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Type(Control parent, string name, string text)
+        {
+            Find<Control>(parent, name).Text = text;
+        }
+
+        public static void Check(Control parent, string name)
+        {
+            Find<RadioButton>(parent, name).Checked = true;
+        }
+
+        /// <summary>The text of the result window that the last computation opened.</summary>
+        public static string Results()
+        {
+            return Find<TextBox>(Application.OpenForms.OfType<TextForm>().Last(), "ResultTextBox").Text;
+        }
+
+        public static string Fixed(double value, int decimals)
+        {
+            return value.ToString("F" + decimals);
+        }
+    }
+}
