@@ -48,7 +48,7 @@ namespace BRIDATIX.Tests
                             form.DialogResult = Answer(text);
                         }
                         else if (form.Modal)
-                            OnModal(form);
+                            form.BeginInvoke(new Action(() => OnModal(form)));
                     }
                 };
                 timer.Start();
@@ -66,10 +66,24 @@ namespace BRIDATIX.Tests
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
+        /// <summary>
+        /// Answers the next open or save file dialog with path, as a person would type it.
+        /// </summary>
+        public static void ChoosingFile(string path)
+        {
+            OnModal = form =>
+            {
+                form.Controls.OfType<ComboBox>().Single(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                form.Controls.OfType<Button>().Single(button => button.Text == "Save" || button.Text == "Open").PerformClick();
+            };
+        }
+
         /// <summary>The visible window of type T (the only one).</summary>
         public static T Window<T>() where T : Form
         {
-            return Application.OpenForms.OfType<T>().Single(form => form.Visible);
+            T[] windows = Application.OpenForms.OfType<T>().Where(form => form.Visible).ToArray();
+            if (windows.Length != 1) throw new InvalidOperationException(windows.Length + " windows " + typeof(T).Name + "; messages: " + string.Join(" | ", Messages));
+            return windows[0];
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
