@@ -306,8 +306,8 @@ namespace BRIDATIX
             {
                 double nextT = BiomassStatistics.GettingStudentT(n - 1);
                 int next = (int)Math.Ceiling(sampleSize(nextT));
-                if (next == n) break;
                 t = nextT;
+                if (next == n) break;
                 n = next;
             }
             return n;
