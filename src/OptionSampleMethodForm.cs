@@ -165,6 +165,7 @@ namespace BRIDATIX
             // PilotTextBox
             // 
             this.PilotTextBox.Location = new System.Drawing.Point(15, 194);
+            this.PilotTextBox.AcceptsReturn = true;
             this.PilotTextBox.Multiline = true;
             this.PilotTextBox.Name = "PilotTextBox";
             this.PilotTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;

@@ -57,7 +57,7 @@ namespace BRIDATIX
             this.ResultTextBox.ReadOnly = true;
             this.ResultTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.ResultTextBox.Size = new System.Drawing.Size(700, 380);
-            this.ResultTextBox.TabIndex = 0;
+            this.ResultTextBox.TabIndex = 2;
             // 
             // NoteLabel
             // 
@@ -75,7 +75,7 @@ namespace BRIDATIX
             this.CloseButton.Location = new System.Drawing.Point(594, 386);
             this.CloseButton.Name = "CloseButton";
             this.CloseButton.Size = new System.Drawing.Size(100, 40);
-            this.CloseButton.TabIndex = 2;
+            this.CloseButton.TabIndex = 0;
             this.CloseButton.Text = "Close";
             this.CloseButton.UseVisualStyleBackColor = true;
             this.CloseButton.Click += new System.EventHandler(this.CloseButton_Click);
