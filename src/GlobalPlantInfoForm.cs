@@ -1749,79 +1749,54 @@ namespace BRIDATIX
         private List<string> BuildingStringBiomValues_StratRSamplingEN(double mean, double TotalBiom, double ICTotalBiom,
                                                double biomHa, double ICBiomPerHa, Dictionary<int, List<double>> statisValues)
         {
-            try
-            {
-                // The same kilogram inputs, tonne outputs and result lines as the simple builder,
-                // with the stratum table before them: statisValues holds weight and mean per stratum.
-                const int _ConvertTon = 1000;
-                List<string> _lines = new List<string>();
-                _lines.Add("      *** Results *** ");
-                _lines.Add("");
-                _lines.Add("");
-                _lines.Add("Sampling Method:   Stratified random sampling.");
-                _lines.Add("Number of strata :   " + Convert.ToString(statisValues.Count));
-                _lines.Add("Clone :   " + BiomassUtilities.CloneDic[CloneSelected]);
-                _lines.Add("Location :   " + PlacetextBox.Text);
-                _lines.Add("Total plantation area :   " + (Area.ToString()) + "  Ha");
-                _lines.Add("Total number of live trees : " + Convert.ToString(LiveNbTrees));
-                _lines.Add("");
-                _lines.Add("Stratum          *              ** ");
-                foreach (KeyValuePair<int, List<double>> _stratum in statisValues)
-                {
-                    _lines.Add("   " + Convert.ToString(_stratum.Key) + "          " + _stratum.Value[0].ToString("F3") + "          " + _stratum.Value[1].ToString("F1"));
-                }
-                _lines.Add("");
-                _lines.Add("---------------------------------------------------------------------------------------------------------------------");
-                _lines.Add("Mean Biomass per plant (kg) : " + mean.ToString("F1"));
-                _lines.Add("Total Biomass of Plantation(metric ton) : " + (TotalBiom / _ConvertTon).ToString("F3") + "  ±  " +
-                    (ICTotalBiom / _ConvertTon).ToString("F3"));
-                _lines.Add("Biomass per Hectare : " + "(metric ton ha⁻¹) : " + (biomHa / _ConvertTon).ToString("F3") + "  ±  " +
-                    (ICBiomPerHa / _ConvertTon).ToString("F3"));
-                return _lines;
-            }
-            catch (Exception ex)
-            {
-                Debug.WriteLine(ex.Message);
-                MessageBox.Show( "Error: GlobalPlantInfoForm::BuildingStringBiomValues_StratRSamplingEN()   " + ex.Message);
-            }
-            return new List<string>();
+            return BuildingStringBiomValues_StratRSampling(false, mean, TotalBiom, ICTotalBiom, biomHa, ICBiomPerHa, statisValues);
         }
 
         private List<string> BuildingStringBiomValues_StratRSamplingFR(double mean, double TotalBiom, double ICTotalBiom,
+                                               double biomHa, double ICBiomPerHa, Dictionary<int, List<double>> statisValues)
+        {
+            return BuildingStringBiomValues_StratRSampling(true, mean, TotalBiom, ICTotalBiom, biomHa, ICBiomPerHa, statisValues);
+        }
+
+        /// <summary>
+        /// The same kilogram inputs, tonne outputs and result lines as the simple builders, with
+        /// the stratum table before them: statisValues holds the weight and the mean per stratum.
+        /// </summary>
+        private List<string> BuildingStringBiomValues_StratRSampling(bool french, double mean, double TotalBiom, double ICTotalBiom,
                                                double biomHa, double ICBiomPerHa, Dictionary<int, List<double>> statisValues)
         {
             try
             {
                 const int _ConvertTon = 1000;
                 List<string> _lines = new List<string>();
-                _lines.Add("      *** Résultats *** ");
+                _lines.Add(french ? "      *** Résultats *** " : "      *** Results *** ");
                 _lines.Add("");
                 _lines.Add("");
-                _lines.Add("Méthode d'échantillonnage:   Échantillonnage aléatoire stratifié.");
-                _lines.Add("Nombre de strates :   " + Convert.ToString(statisValues.Count));
+                _lines.Add(french ? "Méthode d'échantillonnage:   Échantillonnage aléatoire stratifié." : "Sampling Method:   Stratified random sampling.");
+                _lines.Add((french ? "Nombre de strates :   " : "Number of strata :   ") + Convert.ToString(statisValues.Count));
                 _lines.Add("Clone :   " + BiomassUtilities.CloneDic[CloneSelected]);
-                _lines.Add("Localisation :   " + PlacetextBox.Text);
-                _lines.Add("Surface totale de la plantation:   " + (Area.ToString()) + "  Ha");
-                _lines.Add("Nombre total d'arbres vivants : " + Convert.ToString(LiveNbTrees));
+                _lines.Add((french ? "Localisation :   " : "Location :   ") + PlacetextBox.Text);
+                _lines.Add((french ? "Surface totale de la plantation:   " : "Total plantation area :   ") + (Area.ToString()) + "  Ha");
+                _lines.Add((french ? "Nombre total d'arbres vivants : " : "Total number of live trees : ") + Convert.ToString(LiveNbTrees));
                 _lines.Add("");
-                _lines.Add("Strate          *              ** ");
+                _lines.Add((french ? "Strate" : "Stratum") + "          *              ** ");
                 foreach (KeyValuePair<int, List<double>> _stratum in statisValues)
                 {
                     _lines.Add("   " + Convert.ToString(_stratum.Key) + "          " + _stratum.Value[0].ToString("F3") + "          " + _stratum.Value[1].ToString("F1"));
                 }
                 _lines.Add("");
                 _lines.Add("---------------------------------------------------------------------------------------------------------------------");
-                _lines.Add("Biomasse moyenne par plante(kg) : " + mean.ToString("F1"));
-                _lines.Add("Biomasse totale de la plantation (tonne métrique) : " + (TotalBiom / _ConvertTon).ToString("F3") + "  ±  " +
-                    (ICTotalBiom / _ConvertTon).ToString("F3"));
-                _lines.Add("Biomasse par Hectare " + "(tonne métrique ha⁻¹) : " + (biomHa / _ConvertTon).ToString("F3") + "  ±  " +
-                    (ICBiomPerHa / _ConvertTon).ToString("F3"));
+                _lines.Add((french ? "Biomasse moyenne par plante(kg) : " : "Mean Biomass per plant (kg) : ") + mean.ToString("F1"));
+                _lines.Add((french ? "Biomasse totale de la plantation (tonne métrique) : " : "Total Biomass of Plantation(metric ton) : ") +
+                    (TotalBiom / _ConvertTon).ToString("F3") + "  ±  " + (ICTotalBiom / _ConvertTon).ToString("F3"));
+                _lines.Add((french ? "Biomasse par Hectare (tonne métrique ha⁻¹) : " : "Biomass per Hectare : (metric ton ha⁻¹) : ") +
+                    (biomHa / _ConvertTon).ToString("F3") + "  ±  " + (ICBiomPerHa / _ConvertTon).ToString("F3"));
                 return _lines;
             }
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
-                MessageBox.Show( "Error: GlobalPlantInfoForm::BuildingStringBiomValues_StratRSamplingFR()   " + ex.Message);
+                MessageBox.Show( "Error: GlobalPlantInfoForm::BuildingStringBiomValues_StratRSampling()   " + ex.Message);
             }
             return new List<string>();
         }
