@@ -1484,7 +1484,7 @@ namespace BRIDATIX
                         ref _biomVar, LiveNbTrees, _diamClassMeanDic);
 
 
-                    double _totalbiom = (double)(LiveNbTrees) * _errmean;
+                    double _totalbiom = _errmean;
                     double  _biomHa   = _totalbiom * _meanBiomValue;
 
                     // Area is always kept in hectares, whatever unit the text box shows, so each
@@ -1575,9 +1575,9 @@ namespace BRIDATIX
                     double _errmean = plantData.CalculatingBiomassValues_Simple(ref _errsq, ref _errSquare, ref _errAux, ref _errVar, LiveNbTrees);
 
 
-                    // Total biomass is the live tree count times one of the values returned by
-                    // reference, and per-hectare values divide by Area below.
-                    double _totalbiom = (double)(LiveNbTrees) * _errSquare;
+                    // The spread returned by reference is already scaled to the whole plantation;
+                    // times t it gives the ± of the total, and per-hectare values divide by Area below.
+                    double _totalbiom = _errSquare;
                     double _biomHa = _totalbiom * _errmean;
 
                     double _areaHa = Area;

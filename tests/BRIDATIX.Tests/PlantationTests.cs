@@ -46,7 +46,7 @@ namespace BRIDATIX.Tests
                     Clone8Biomass(2, 80, 650, 70, 580), Clone8Biomass(2, 55, 450, 60, 480) };
                 double mean = trees.Average(), live = 900, t = 3.182;
                 double spread = live * Math.Sqrt(SumSquares(trees)) / 4;
-                double interval = live * spread * t;
+                double interval = spread * t;
                 string results = Results();
                 Assert.Contains("Clone :   Populus nigra x Populus maximowiczii", results);
                 Assert.Contains("Total number of live trees : 900", results);
@@ -121,7 +121,7 @@ namespace BRIDATIX.Tests
                 }
                 double df = variance * variance / dfDenominator;
                 double t = BiomassStatistics.GettingStudentT((int)Math.Round(df, MidpointRounding.AwayFromZero));
-                double interval = N * Math.Sqrt(variance) * t;
+                double interval = Math.Sqrt(variance) * t;
                 string results = Results();
                 Assert.Contains("Échantillonnage aléatoire stratifié", results);
                 Assert.Contains("Nombre de strates :   2", results);
