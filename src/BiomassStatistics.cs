@@ -43,7 +43,12 @@ namespace BRIDATIX
         /// </summary>
         public static double CalculatingSumSquares(Dictionary<int, double> values, double mean)
         {
-            return values.Sum(x => (x.Value - mean) * (x.Value - mean));
+            return CalculatingSumSquares(values.Values, mean);
+        }
+
+        public static double CalculatingSumSquares(IEnumerable<double> values, double mean)
+        {
+            return values.Sum(x => (x - mean) * (x - mean));
         }
 
         /// <summary>

@@ -348,7 +348,7 @@ namespace BRIDATIX
 
         private static double StandardDeviation(List<double> values, double mean)
         {
-            return Math.Sqrt(values.Sum(x => (x - mean) * (x - mean)) / (values.Count - 1));
+            return Math.Sqrt(BiomassStatistics.CalculatingSumSquares(values, mean) / (values.Count - 1));
         }
 
         /// <summary>
