@@ -584,6 +584,12 @@ namespace BRIDATIX
                     if (polygonArea2 != null)
                     {
                         this.LoadingCoordinateData();
+                        // No area is announced when no coordinates were read or, for longitudes and
+                        // latitudes, none were converted to UTM (no coordinate system chosen).
+                        if (this.polygonArea.coordArray == null || (this.long_latUnitButton.Checked && this.polygonArea.coordUTM == null))
+                        {
+                            return;
+                        }
                         if (this.long_latUnitButton.Checked)
                         {
                             polygonArea = this.polygonArea;

@@ -94,7 +94,7 @@ class PolygonArea : IDisposable
 	/// Each line is one point. Its fields are split on tab or comma, and each field on spaces as
 	/// degrees, minutes and seconds. For example, "45 30 36" gives 30 + 36/60 = 30.6 minutes, then
 	/// 45 + 30.6/60 = 45.51. The first empty line ends the input, and coordArray is shrunk to the
-	/// rows read so far.
+	/// rows read so far. A line that cannot be read is reported and leaves coordArray null.
 	/// </summary>
 	public void Filling_coordArray(String[] tempArray)
 	{
@@ -128,7 +128,7 @@ class PolygonArea : IDisposable
 					int count = 0;
 					for (int part = 0; part < splitedStringArray1.Length; part++)
 					{
-						splitedStringArray2 = splitedStringArray1[part].Split(separator2);
+						splitedStringArray2 = splitedStringArray1[part].Split(separator2, StringSplitOptions.RemoveEmptyEntries);
 						int partsCount = splitedStringArray2.Length;
 						if (partsCount > 0)
 						{
@@ -168,7 +168,8 @@ class PolygonArea : IDisposable
 												}
 											}
 										}
-										decimalcoords = (mins / 60) + degrees;
+										// West and south degrees are negative, so their minutes are taken away.
+										decimalcoords = ((splitedStringArray2[0].StartsWith("-") ? -mins : mins) / 60) + degrees;
 									}
 									else
 									{
@@ -209,6 +210,7 @@ class PolygonArea : IDisposable
 
 		}catch(IndexOutOfRangeException ex){
 			Debug.WriteLine(ex.Message);
+			this.coordArray = null;
 			if(BiomassUtilities.Lng == "English")
 			{
 				MessageBox.Show("Error on method  of loading of coordinates. Assurez vous de correct format des données entrées. Erreur:   " + ex.Message );
@@ -220,6 +222,7 @@ class PolygonArea : IDisposable
 		}
 		catch(Exception ex){
 			Debug.WriteLine(ex.Message);
+			this.coordArray = null;
 			if(BiomassUtilities.Lng == "English")
 			{
 				MessageBox.Show("Error on method  of loading of coordinates. Erreur:      " + ex.Message );
@@ -237,8 +240,8 @@ class PolygonArea : IDisposable
 	/// </summary>
 	public double getUTM_meridien_refe(double longitude)
 	{
-		double f = Math.Floor((double)((int)longitude - (((int)longitude + 180) % 6))) + 3;
-		return f; //-78,4664C - (((-78,4664+180) %6)) +3 = -75; -78,4664H
+		double f = Math.Floor((double)((int)Math.Floor(longitude) - (((int)Math.Floor(longitude) + 180) % 6))) + 3;
+		return f; //-78,4664 gives -79 - (((-79+180) %6)) +3 = -81
 	}
 
 
@@ -306,7 +309,7 @@ class PolygonArea : IDisposable
 								double equation7 = Math.Pow(n2, 4) * 15 / 256;
 								double equation8 = (Math.Pow(n2, 6) * 45 / 1024) + equation7;
 								double equation9 = (Math.Sin(lat*4) * equation8) + equation6;
-								double equation10 = (Math.Sin(lat * 6) * (Math.Pow(n2, 6) * 35 / 3072)) + equation9;
+								double equation10 = equation9 - (Math.Sin(lat * 6) * (Math.Pow(n2, 6) * 35 / 3072));
 								N = equation10;
 								double equation11 = 1 / Math.Sqrt(1 - (Math.Pow(Math.Sin(lat), 2) * e2));
 							    double equation12 = Math.Pow(m, 2) + (5 - (m * 18));

@@ -81,6 +81,14 @@ namespace BRIDATIX.Tests
                 CalculateAreaForm areaForm = Window<CalculateAreaForm>();
                 Check(areaForm, "long_latUnitButton");
                 Find<ComboBox>(areaForm, "CoordSystemOptionBox").SelectedIndex = 1;
+                // West minutes in degrees and minutes, with a space after each comma.
+                Type(areaForm, "CoordinaRichTextBox", "-71 18, 46.77\n-71.29, 46.77\n-71.29, 46.78\n-71 18, 46.78");
+                Click(areaForm, "CalculAreaButton");
+                Assert.InRange(double.Parse(Messages.Single().Replace("Area calculated:  ", "").Replace("Hectares", "")), 84.0, 86.0);
+                // Just west of -79°, in the same zone as the points east of it.
+                Type(areaForm, "CoordinaRichTextBox", "-79.005,46.77\n-78.995,46.77\n-78.995,46.78\n-79.005,46.78");
+                Click(areaForm, "CalculAreaButton");
+                Assert.InRange(double.Parse(Messages.Last().Replace("Area calculated:  ", "").Replace("Hectares", "")), 84.0, 86.0);
                 Type(areaForm, "CoordinaRichTextBox", "-71.30,46.77\n-71.29,46.77\n-71.29,46.78\n-71.30,46.78");
                 Click(areaForm, "CalculAreaButton");
                 Click(areaForm, "BackButton");
@@ -91,7 +99,7 @@ namespace BRIDATIX.Tests
         }
 
         [Fact]
-        public void CoordinateThatDoesNotParse_IsReported()
+        public void CoordinateThatDoesNotParse_OrMissingCoordinateSystem_IsReported_WithNoArea()
         {
             Run(() =>
             {
@@ -99,7 +107,13 @@ namespace BRIDATIX.Tests
                 areaForm.Show();
                 Type(areaForm, "CoordinaRichTextBox", "0,0\n100,0\nabc,100\n0,100");
                 Click(areaForm, "CalculAreaButton");
-                Assert.Contains(Messages, text => text.StartsWith("Error on method  of loading of coordinates"));
+                Assert.StartsWith("Error on method  of loading of coordinates", Messages.Single());
+
+                Check(areaForm, "long_latUnitButton");
+                Type(areaForm, "CoordinaRichTextBox", "-71.30,46.77\n-71.29,46.77\n-71.29,46.78");
+                Click(areaForm, "CalculAreaButton");
+                Assert.Equal("You must select a coordinate system", Messages.Last());
+                Assert.Equal(2, Messages.Count);
             });
         }
     }
