@@ -714,11 +714,11 @@ namespace BRIDATIX
         private void ParamBoxes_KeyPress(object sender, KeyPressEventArgs e)
         {
             
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '-' && e.KeyChar != 'e' && e.KeyChar != 'E')
             {
-                // Any key that is neither a control key nor a digit is marked handled here,
-                // including '.' and ','. Those two are handed back further down, so the
-                // decimal-separator step must stay after this test.
+                // Any key that is not a control key, a digit, a minus sign or an exponent 'e' is
+                // marked handled here, including '.' and ','. Those two are handed back further
+                // down, so the decimal-separator step must stay after this test.
                 if (e.KeyChar != '.' || e.KeyChar != ',')
                     e.Handled = true;
             }

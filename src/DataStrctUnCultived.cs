@@ -809,8 +809,7 @@ MessageBoxDefaultButton.Button1);
                             aCoeff = element.Value[0];
                             bCoeff = element.Value[1];
                             calResult = Math.Log10(diamel) * bCoeff + aCoeff;
-                            // Raises 100 rather than 10 to the fitted value.
-                            calResult = Math.Pow(100, calResult);
+                            calResult = Math.Pow(10, calResult);
                             break;
                         case 4:
                             aCoeff = element.Value[0];
@@ -829,8 +828,8 @@ MessageBoxDefaultButton.Button1);
                             aCoeff = element.Value[0];
                             bCoeff = element.Value[1];
                             cCoeff = element.Value[2];
-                            // The c coefficient is applied twice: c * ln(d^c) equals c² * ln(d).
-                            PowRes = Math.Log(Math.Pow(diamel, cCoeff)) * cCoeff;
+                            // Quadratic log term: c * (ln d)².
+                            PowRes = Math.Pow(Math.Log(diamel), 2) * cCoeff;
                             calResult = Math.Log(diamel) * bCoeff + aCoeff + PowRes;
                             calResult = Math.Exp(calResult);
                             break;
@@ -1421,9 +1420,7 @@ MessageBoxDefaultButton.Button1);
                                 if (!_Asking_ToAcceptDataDim(spp, Plot, tree, diameter, diamel, Units.cm, range))
                                     return 0;
                             }
-                            // The heel factor multiplies the log term itself rather than sitting
-                            // inside the logarithm.
-                            ln_result = Math.Log10(diamel * diamel) * heel * 0.9923 + 1.3518;
+                            ln_result = Math.Log10(diamel * diamel * heel) * 0.9923 + 1.3518;
                             ln_result = Math.Pow(10, ln_result);
                             ln_result = ln_result / 1000;
                             a = ln_result;

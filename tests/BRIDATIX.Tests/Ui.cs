@@ -102,6 +102,20 @@ namespace BRIDATIX.Tests
             Find<Control>(parent, name).Text = text;
         }
 
+        static readonly MethodInfo OnKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>Types text key by key, as the box's KeyPress handlers let each key through.</summary>
+        public static void Keying(Control parent, string name, string keys)
+        {
+            TextBox box = Find<TextBox>(parent, name);
+            foreach (char key in keys)
+            {
+                KeyPressEventArgs press = new KeyPressEventArgs(key);
+                OnKeyPress.Invoke(box, new object[] { press });
+                if (!press.Handled) box.AppendText(press.KeyChar.ToString());
+            }
+        }
+
         public static void Check(Control parent, string name)
         {
             Find<RadioButton>(parent, name).Checked = true;

@@ -43,6 +43,12 @@ namespace BRIDATIX.Tests
                 Assert.Contains("(metric ton ha⁻¹) : " + Fixed(mean / 1000, 3) + "  ±  " + Fixed(interval / 1000, 3), results);
                 Assert.Contains("(metric Ton) : " + Fixed(mean * 10 / 1000, 3) + "  ±  " + Fixed(interval * 10 / 1000, 3), results);
                 Assert.Empty(Messages);
+
+                // Ash by root-collar diameter: the height enters the logarithm with d².
+                Type(land, "DiamHeightRichTextBox", "1 FRA 1 DRC 5 4\n2 FRA 1 DRC 6 5\n3 FRA 1 DRC 4 3");
+                Click(land, "CalculateButton");
+                double ash = new[] { 5 * 5 * 4.0, 6 * 6 * 5, 4 * 4 * 3 }.Average(d2h => Math.Pow(10, Math.Log10(d2h) * 0.9923 + 1.3518) / 1000 / 0.04);
+                Assert.Contains("(metric ton ha⁻¹) : " + Fixed(ash / 1000, 3) + "  ±  ", Results());
             });
         }
 
