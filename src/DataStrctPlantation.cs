@@ -159,7 +159,7 @@ namespace BRIDATIX
                                                 return ResultCase.StopAndKO;
                                             }
                                             listStem = null;
-                                            listStem = new List<NoeudStemData>(this.ValidatingAndCreatingListNoued(dataOfLine, false));
+                                            listStem = this.ValidatingAndCreatingListNoued(dataOfLine, false);
                                             if (listStem != null)
                                             {
 
@@ -238,7 +238,7 @@ namespace BRIDATIX
                                             {
 
                                                 listStem = null;
-                                                listStem = new List<NoeudStemData>(this.ValidatingAndCreatingListNoued(dataOfLine, false));
+                                                listStem = this.ValidatingAndCreatingListNoued(dataOfLine, false);
                                                 if (listStem != null)
                                                 {
 
@@ -439,7 +439,7 @@ namespace BRIDATIX
                                     }
                                     stemNumberNotConsistent = false;
                                     listStem = null;
-                                    listStem = new List<NoeudStemData>(this.ValidatingAndCreatingListNoued(dataOfLine, true));
+                                    listStem = this.ValidatingAndCreatingListNoued(dataOfLine, true);
                                     if (listStem != null)
                                     {
 

@@ -1402,9 +1402,8 @@ namespace BRIDATIX
 
                     // Number of trees control for all line
                     int _nbTree;
-                    // An empty or non-numeric box fails TryParse, which stops the loop and clears
-                    // the dictionary; the method still returns OK and LiveNbTrees keeps the
-                    // partial total summed so far.
+                    // An empty or non-numeric box fails TryParse, which clears the dictionary and
+                    // returns NOK before LiveNbTrees is set.
                     if (_treeNbBox.Text != null && Int32.TryParse(_treeNbBox.Text, out _nbTree))
                     {
 
@@ -1436,7 +1435,7 @@ namespace BRIDATIX
                             MessageBox.Show( "Erreur sur la sauvegarde des données de strates, format non correct");
                         }
                         plantData.cleannigStratdataDic();
-                        break;
+                        return ResultCase.NOK;
                     }
                 }
                 // LiveNbTrees is the sum of the live counts over all strata, with each stratum's
@@ -1462,12 +1461,11 @@ namespace BRIDATIX
             {
                 // first savinng data 
                 ResultCase _resultcase;
-                // The result of SavingStratumdata is overwritten on the next line, so the tree
-                // data are parsed whatever the strata step returned; the order still matters
+                // The tree data are parsed only when the strata step succeeded; the order matters
                 // because LiveNbTrees must be set before the biomass call.
                 _resultcase = SavingStratumdata();
-
-                _resultcase = getCloneTreeData_from_DiamHeightRichTextBox();
+                if (_resultcase == ResultCase.OK)
+                    _resultcase = getCloneTreeData_from_DiamHeightRichTextBox();
                 if (_resultcase == ResultCase.OK)
                 {
                     // Filling tree biomas datas

@@ -136,7 +136,7 @@ namespace BRIDATIX.Tests
         }
 
         [Fact]
-        public void StratifiedRefusals_StratumWithoutTreeNumber_SameTreeTwice()
+        public void StratifiedRefusals_StratumWithoutTreeNumber_TreeNumberNotEntered_SameTreeTwice()
         {
             Run(() =>
             {
@@ -147,6 +147,12 @@ namespace BRIDATIX.Tests
                 treeNumbers.Controls[1].Text = "400";
                 Click(plantation, "CalculateButton");
                 Assert.Equal("For stratum: 3, the number of plants were not entered", Messages.Single());
+
+                Type(plantation, "DiamHeightRichTextBox", "1 1 2 60 500 70 550\n2 1 2 55 450 60 480");
+                treeNumbers.Controls[1].Text = "";
+                Click(plantation, "CalculateButton");
+                Assert.Equal(new[] { "Error on  saving data of strata, format  not correct" }, Messages.Skip(1));
+                treeNumbers.Controls[1].Text = "400";
 
                 Type(plantation, "DiamHeightRichTextBox", "1 1 2 60 500 70 550\n1 1 2 55 450 60 480");
                 Click(plantation, "CalculateButton");
