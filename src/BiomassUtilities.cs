@@ -165,7 +165,7 @@ namespace BRIDATIX
         sppDic.Add("ERA", new NoeudSppName("Silver maple", "Érable argenté", "Acer saccharinum"));
         sppDic.Add("ERS", new NoeudSppName("Sugar maple", "Érable à sucre", "Acer saccharum"));
         sppDic.Add("AUL", new NoeudSppName("Alder", "Aulne", "Alnus spp."));
-        sppDic.Add("AME", new NoeudSppName("Beech", "Amélanchier", "Amelanchier spp."));
+        sppDic.Add("AME", new NoeudSppName("Serviceberry", "Amélanchier", "Amelanchier spp."));
         sppDic.Add("BOP", new NoeudSppName("White birch", "Bouleau à papier", "Betula papyrifera"));
         sppDic.Add("BOG", new NoeudSppName("Gray birch", "Bouleau gris", "Betula populifolia"));
         sppDic.Add("CO", new NoeudSppName("Dogwood", "Cornouiller", "Cornus sp."));
@@ -308,9 +308,9 @@ namespace BRIDATIX
                   else
                   {
                     if (Lng == "English")
-                      MessageBox.Show(selectedCode + "  :Species code format is not correct!.It must made up of letters");
+                      MessageBox.Show(values[0] + "  :Species code format is not correct!.It must made up of letters");
                     if (Lng == "Francais")
-                      MessageBox.Show(selectedCode + "  :Le format du code de la espèce n'est pas correct. Il doit se composer de lettres !");
+                      MessageBox.Show(values[0] + "  :Le format du code de la espèce n'est pas correct. Il doit se composer de lettres !");
                   }
 
                   // The line needs at least five fields: code, equation number, diameter unit,
