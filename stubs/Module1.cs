@@ -1,7 +1,8 @@
-// Stand-in for the two C++ runtime string routines that std.p (src/std/p.cs) calls in a mixed-mode
-// build; that runtime cannot be had here. std.p is a 24-byte string: a 16-byte inline buffer, or a
-// pointer to an owned buffer when the capacity passes the inline room, then the length at offset 16
-// and the capacity at offset 20, in one-byte characters ended by a zero.
+// Stand-in for the two C++ runtime string routines, _Tidy and assign, that std.basic_string
+// (src/std/basic_string.cs) calls in a mixed-mode build; that runtime cannot be had here. The
+// string is 24 bytes: a 16-byte inline buffer, or a pointer to an owned buffer when the capacity
+// passes the inline room, then the length at offset 16 and the capacity at offset 20, in one-byte
+// characters ended by a zero.
 using System;
 using System.Runtime.InteropServices;
 
@@ -9,7 +10,7 @@ internal static unsafe class Module1
 {
     private const uint InlineCapacity = 15;
 
-    private static byte* Characters(std.p* text)
+    private static byte* Characters(std.basic_string* text)
     {
         byte* bytes = (byte*)text;
         return *(uint*)(bytes + 20) > InlineCapacity ? *(byte**)bytes : bytes;
@@ -19,7 +20,7 @@ internal static unsafe class Module1
     /// Resets the string to the given length (0 for empty) in its inline buffer, freeing the
     /// owned buffer first when freeOwned is true.
     /// </summary>
-    public static void gf(std.p* text, bool freeOwned, uint length)
+    public static void _Tidy(std.basic_string* text, bool freeOwned, uint length)
     {
         byte* bytes = (byte*)text;
         if (freeOwned && *(uint*)(bytes + 20) > InlineCapacity)
@@ -33,7 +34,7 @@ internal static unsafe class Module1
     /// Copies count characters of source, from offset, into target; the count is limited to what
     /// the source holds after offset.
     /// </summary>
-    public static void ge(std.p* target, std.p* source, uint offset, uint count)
+    public static void assign(std.basic_string* target, std.basic_string* source, uint offset, uint count)
     {
         uint sourceLength = *(uint*)((byte*)source + 16);
         if (offset > sourceLength)
@@ -41,7 +42,7 @@ internal static unsafe class Module1
         uint length = Math.Min(count, sourceLength - offset);
         byte* copy = (byte*)Marshal.AllocHGlobal((int)length + 1);
         Buffer.MemoryCopy(Characters(source) + offset, copy, length + 1, length);
-        gf(target, true, 0);
+        _Tidy(target, true, 0);
         byte* bytes = (byte*)target;
         if (length > InlineCapacity)
         {
