@@ -65,16 +65,16 @@ namespace BRIDATIX
             this.Area = 0f;
             this.fileCoord = null;
 
-            bool InitializeComponenthResult = false;
+            bool constructed = false;
             try
             {
                 this.InitializeComponent();
-                InitializeComponenthResult = true;
+                constructed = true;
                 return;
             }
             finally
             {
-                if (!InitializeComponenthResult)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -84,9 +84,8 @@ namespace BRIDATIX
        
         private void LoadingCoordinateData()
         {
-            double num;
-            double num2;
-            IndexOutOfRangeException ex = null;
+            double flattening;
+            double semiMajorAxis;
             try
             {
                 PolygonArea polygonArea = this.polygonArea;
@@ -95,23 +94,23 @@ namespace BRIDATIX
                     this.LoadingCoordData_from_CoordinaRichTextBox();
                     if (this.long_latUnitButton.Checked)
                     {
-                        num2 = 0.0;
-                        num = 0.0;
+                        semiMajorAxis = 0.0;
+                        flattening = 0.0;
                         bool systemSelected = true;
                         int selectedIndex = this.CoordSystemOptionBox.SelectedIndex;
                         switch (selectedIndex)
                         {
                             case 0:
-                                num2 = 6378137.0;
-                                num = 0.003352810681182319;
+                                semiMajorAxis = 6378137.0;
+                                flattening = 0.003352810681182319;
                                 break;
                             case 1:
-                                num2 = 6378137.0;
-                                num = 0.0033528106647474805;
+                                semiMajorAxis = 6378137.0;
+                                flattening = 0.0033528106647474805;
                                 break;
                             case 2:
-                                num2 = 6378206.4;
-                                num = 0.0033900753039276207;
+                                semiMajorAxis = 6378206.4;
+                                flattening = 0.0033900753039276207;
                                 break;
                             default:
                                 if (BiomassUtilities.Lng == "English")
@@ -127,14 +126,13 @@ namespace BRIDATIX
                         }
                         if (systemSelected)
                         {
-                            this.polygonArea.Converting_Long_Lat_to_UTM(num2, num);
+                            this.polygonArea.Converting_Long_Lat_to_UTM(semiMajorAxis, flattening);
                         }
                     }
                 }
             }
-            catch (IndexOutOfRangeException ex2)
+            catch (IndexOutOfRangeException ex)
             {
-                ex = ex2;
                 Debug.WriteLine(ex.Message);
                 if (BiomassUtilities.Lng == "English")
                 {
@@ -145,11 +143,10 @@ namespace BRIDATIX
                     MessageBox.Show("Erreur sur la méthode de chargement des données de plantation. Assurez vous de correct format des données entrées.  Erreur:" + ex.Message);
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-                Exception ex4 = ex3;
-                Debug.WriteLine(ex4.Message);
-                MessageBox.Show("Error: CalculateAreaForm::LoadingCoordinateData() :   " + ex4.Message);
+                Debug.WriteLine(ex.Message);
+                MessageBox.Show("Error: CalculateAreaForm::LoadingCoordinateData() :   " + ex.Message);
             }
         }
 
@@ -170,9 +167,8 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                Exception ex2 = ex;
-                Debug.WriteLine(ex2.Message);
-                MessageBox.Show("Error: CalculateAreaForm::LoadingCoordData_from_CoordinaRichTextBox(): " + ex2.Message);
+                Debug.WriteLine(ex.Message);
+                MessageBox.Show("Error: CalculateAreaForm::LoadingCoordData_from_CoordinaRichTextBox(): " + ex.Message);
             }
         }
 
@@ -523,9 +519,8 @@ namespace BRIDATIX
                 if (this.fileCoord == null)
                 {
                     //initializes coords-file with openfile dlg and show it with rich text box
-                    string text = openCoordDataFileDialog.FileName;
-                    fileCoord = text;
-                    CoordinaRichTextBox.LoadFile(text, RichTextBoxStreamType.PlainText);
+                    fileCoord = openCoordDataFileDialog.FileName;
+                    CoordinaRichTextBox.LoadFile(fileCoord, RichTextBoxStreamType.PlainText);
                 }
             }
         }
@@ -594,14 +589,12 @@ namespace BRIDATIX
                         {
                             polygonArea = this.polygonArea;
                             float areaUTM = (float)polygonArea.CalculatingPolygoAreaUTM();
-                            Area = areaUTM;
                             Area = areaUTM / 10000f;
                         }
                         else
                         {
                             polygonArea = this.polygonArea;
                             float areaMeters = (float)polygonArea.CalculatingPolygoArea();
-                            Area = areaMeters;
                             Area = areaMeters / 10000f;
                         }
                         if (BiomassUtilities.Lng == "English")
@@ -621,9 +614,8 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                Exception ex2 = ex;
-                Debug.WriteLine(ex2.Message);
-                MessageBox.Show("Error: CalculateAreaForm::CalculAreaButton_Click():   " + ex2.Message);
+                Debug.WriteLine(ex.Message);
+                MessageBox.Show("Error: CalculateAreaForm::CalculAreaButton_Click():   " + ex.Message);
             }
         }
 
@@ -646,12 +638,11 @@ namespace BRIDATIX
 
         private void UnitRdButton_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = true;
-            if (this.long_latUnitButton.Checked == flag)
+            if (this.long_latUnitButton.Checked)
             {
-                this.CoordSystDatumlabel.Visible = flag;
-                this.CoordSystemOptionBox.Enabled = flag;
-                this.CoordSystemOptionBox.Visible = flag;
+                this.CoordSystDatumlabel.Visible = true;
+                this.CoordSystemOptionBox.Enabled = true;
+                this.CoordSystemOptionBox.Visible = true;
                 return;
             }
             this.CoordSystDatumlabel.Visible = false;
@@ -682,18 +673,16 @@ namespace BRIDATIX
         {
            try
             {
-                HelpForm helpForm2 = new HelpForm(8);
-                this.HelpForm = helpForm2;
-                if (helpForm2 != null)
+                this.HelpForm = new HelpForm(8);
+                if (this.HelpForm != null)
                 {
-                    helpForm2.Show();
+                    this.HelpForm.Show();
                 }
             }
             catch (Exception ex)
             {
-                Exception ex2 = ex;
-                Debug.WriteLine(ex2.Message);
-                MessageBox.Show("Error: OptionLangageMainForm::HelpButton_Click() : " + ex2.Message);
+                Debug.WriteLine(ex.Message);
+                MessageBox.Show("Error: OptionLangageMainForm::HelpButton_Click() : " + ex.Message);
             }
         }
 

@@ -240,8 +240,7 @@ class PolygonArea : IDisposable
 	/// </summary>
 	public double getUTM_meridien_refe(double longitude)
 	{
-		double f = Math.Floor((double)((int)Math.Floor(longitude) - (((int)Math.Floor(longitude) + 180) % 6))) + 3;
-		return f; //-78,4664 gives -79 - (((-79+180) %6)) +3 = -81
+		return (int)Math.Floor(longitude) - (((int)Math.Floor(longitude) + 180) % 6) + 3; //-78,4664 gives -79 - (((-79+180) %6)) +3 = -81
 	}
 
 
@@ -252,18 +251,18 @@ class PolygonArea : IDisposable
 	/// working directory. Only IndexOutOfRangeException is caught here; any other exception reaches
 	/// the caller.
 	/// </summary>
-	public void Converting_Long_Lat_to_UTM(double k0, double e)
+	public void Converting_Long_Lat_to_UTM(double semiMajorAxis, double flattening)
 	{
         StreamWriter sw = null;
         
         string fichier1;
-        double lat, e2, n2, t, c, m, long_meridien_refe;
+        double lat, e2, eccentricity, t, c, m, long_meridien_refe;
         double[] tempCoord;
-        double longg, N;
+        double longg, meridianArc;
         double Meter_decalage = 500000;
         int J = 0, I = 1;
 
-        double kome_essai = 0.9996;
+        double k0 = 0.9996;
 
 		try {
 			fichier1 = @"textFilling_coordUTM.txt";
@@ -274,7 +273,6 @@ class PolygonArea : IDisposable
 					if(this.coordUTM != null) 
 					{
 						this.coordUTM = null;
-						coordUTM = null;
 					}
 					if (this.coordUTM == null)
 					{
@@ -282,10 +280,9 @@ class PolygonArea : IDisposable
 					    
 						if (this.coordUTM != null)
 						{
-					        // 2e - e² is the eccentricity squared when e is a flattening, so n2 is
-					        // the first eccentricity.
-					        e2 = (e * 2) - Math.Pow(e, 2);
-					        n2 = Math.Sqrt(e2);
+					        // 2f - f² is the eccentricity squared.
+					        e2 = (flattening * 2) - Math.Pow(flattening, 2);
+					        eccentricity = Math.Sqrt(e2);
 
 							for (int i = 0; (i < (this.coordArray.Length)); i++)
 							{
@@ -300,41 +297,38 @@ class PolygonArea : IDisposable
 								t = Math.Cos(lat) * (longg - long_meridien_refe);
 								c = Math.Pow(Math.Cos(lat), 2) * (e2 / (1 - e2));
 								m = Math.Pow(Math.Tan(lat), 2);
-								double equation1 = 1 - (e2 * 0.25) - (Math.Pow(n2, 4) * 3 / 64);
-								double equation2 = equation1 - (Math.Pow(n2, 6) * 5 / 256);
-								double equation3 = (Math.Pow(n2, 4) * 3 / 32) + (e2 * 3 / 8);
-								double equation4 = (Math.Pow(n2, 6) * 45 / 1024) + equation3;
+								double equation1 = 1 - (e2 * 0.25) - (Math.Pow(eccentricity, 4) * 3 / 64);
+								double equation2 = equation1 - (Math.Pow(eccentricity, 6) * 5 / 256);
+								double equation3 = (Math.Pow(eccentricity, 4) * 3 / 32) + (e2 * 3 / 8);
+								double equation4 = (Math.Pow(eccentricity, 6) * 45 / 1024) + equation3;
 								double equation5 = equation2 * lat;
 								double equation6 = (equation5 - (Math.Sin(lat * 2) * equation4));
-								double equation7 = Math.Pow(n2, 4) * 15 / 256;
-								double equation8 = (Math.Pow(n2, 6) * 45 / 1024) + equation7;
+								double equation7 = Math.Pow(eccentricity, 4) * 15 / 256;
+								double equation8 = (Math.Pow(eccentricity, 6) * 45 / 1024) + equation7;
 								double equation9 = (Math.Sin(lat*4) * equation8) + equation6;
-								double equation10 = equation9 - (Math.Sin(lat * 6) * (Math.Pow(n2, 6) * 35 / 3072));
-								N = equation10;
+								double equation10 = equation9 - (Math.Sin(lat * 6) * (Math.Pow(eccentricity, 6) * 35 / 3072));
+								meridianArc = equation10;
 								double equation11 = 1 / Math.Sqrt(1 - (Math.Pow(Math.Sin(lat), 2) * e2));
 							    double equation12 = Math.Pow(m, 2) + (5 - (m * 18));
 							    double equation13 = (Math.Pow(t, 5) / 120 * equation12);
-								// The combined scale factor is the 0.9996 constant multiplied by
-								// the caller's k0.
-								double latitude_parallele = kome_essai * k0 ;
-								double xx1 = ((Math.Pow(t, (double)3) / 6 * (1 - m + c) + t) + equation13) * (latitude_parallele * equation11);
+								// The scale factor k0 times the semi-major axis scales both
+								// coordinates.
+								double scaledAxis = k0 * semiMajorAxis;
+								double xx1 = ((Math.Pow(t, 3) / 6 * (1 - m + c) + t) + equation13) * (scaledAxis * equation11);
 					            double xx = xx1 + Meter_decalage; //500000 
 								double equation20 = (Math.Pow(c, 2) * 4) + (5 - m - (c * 9));
 								double equation21 = (Math.Pow(t, 4) / 24 * equation20);
 							    double equation40 = Math.Pow(t, 2) * 0.5 + equation21;
 							    double equation50 = Math.Pow(m, 2) + (61 - (m * 58));				            
 					            double equation60 = (Math.Pow(t, 6 )/ 720) * equation50 + equation40;
-					            double yy1 = Math.Tan(lat) * equation11 * equation60 + N;
-								double YY2 = yy1 * latitude_parallele;
+					            double yy1 = Math.Tan(lat) * equation11 * equation60 + meridianArc;
+								double YY2 = yy1 * scaledAxis;
 							    tempCoord = new double[2];
 							    tempCoord[J] = xx;
 								tempCoord[I] = YY2;
 								this.coordUTM[i] = tempCoord;
-								double[] ttt = this.coordUTM[i];
-								double y = ttt[J];
-								double x = ttt[I];
 								// Writes the easting and then the northing, separated by a tab.
-								sw.Write(Convert.ToString(y) + '\t' + Convert.ToString(x) + '\n');
+								sw.Write(Convert.ToString(xx) + '\t' + Convert.ToString(YY2) + '\n');
 							}
 						}
 					}
@@ -400,7 +394,7 @@ class PolygonArea : IDisposable
 	public void Dispose()
 	{
 		this.Dispose(true);
-		GC.SuppressFinalize(obj:  this);
+		GC.SuppressFinalize(this);
 	}
 
 #endregion
