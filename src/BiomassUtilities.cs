@@ -48,16 +48,16 @@ namespace BRIDATIX
       public Units UnitsDiam;
       public Units UnitsHeigth;
       public Units UnitsBiomas;
-      public NouedUnits(Units _unitDeci, Units _unitHeigth, Units _unitBiomas)
+      public NouedUnits(Units _unitDiam, Units _unitHeigth, Units _unitBiomas)
       {
-        UnitsDiam = _unitDeci;
+        UnitsDiam = _unitDiam;
         UnitsHeigth = _unitHeigth;
         UnitsBiomas = _unitBiomas;
       }
 
-      public NouedUnits(Units _unitDeci, Units _unitHeigth)
+      public NouedUnits(Units _unitDiam, Units _unitHeigth)
       {
-        UnitsDiam = _unitDeci;
+        UnitsDiam = _unitDiam;
         UnitsHeigth = _unitHeigth;
       }
 
@@ -69,27 +69,10 @@ namespace BRIDATIX
       }
     }
 
-    /// <summary>
-    /// Dictionary does not implement IDisposable, so the casts give null and only the fields are
-    /// reset to null.
-    /// </summary>
     public static void cleannigCustomDictonaries()
     {
-      if (CustomParamsDic != null)
-      {
-        IDisposable paramsDic = CustomParamsDic as IDisposable;
-        if (paramsDic != null)
-          paramsDic.Dispose();
-        CustomParamsDic = null;
-      }
-
-      if (CustomUnitParmDic != null)
-      {
-        IDisposable unitParmsDic = CustomUnitParmDic as IDisposable;
-        if (unitParmsDic != null)
-          unitParmsDic.Dispose();
-        CustomUnitParmDic = null;
-      }
+      CustomParamsDic = null;
+      CustomUnitParmDic = null;
     }
 
 
@@ -125,10 +108,9 @@ namespace BRIDATIX
     /// </summary>
     public static int RoundingToInt(double RealValue, int shortValue)
     {
-      int valueTemp = shortValue;
       if ((RealValue - shortValue) >= 0.5)
-        valueTemp = shortValue + 1;
-      return valueTemp;
+        return shortValue + 1;
+      return shortValue;
     }
 
     /// <summary>
@@ -228,12 +210,11 @@ namespace BRIDATIX
     {
       string[] values = null;
       string[] lineCustomSpp = null;
-      string selectedCode = null;
       char[] splitChars = null;
       double paraValue;
 
       string _massUnit;
-      string _deciUnit;
+      string _diamUnit;
       string _heigthUnit;
 
       System.IO.StreamReader file = null;
@@ -245,7 +226,7 @@ namespace BRIDATIX
       try
       {
         string customSppLign = null;
-        string equation_number = null;
+        string code_Spp = null;
         file = new System.IO.StreamReader(@Filename);
         if (file != null)
         {
@@ -266,7 +247,6 @@ namespace BRIDATIX
               {
                 while (file.Peek() >= 0)
                 {
-                  customSppLign = null;
                   customSppLign = file.ReadLine();
                   list_lineCustomSpp.Add(customSppLign);
                 }
@@ -289,21 +269,18 @@ namespace BRIDATIX
                   if (string.IsNullOrEmpty(linecustom))
                     break;
 
-                  // This array is replaced by the result of Split on the next line. Split does not
-                  // collapse separators, so two spaces or a tab followed by a comma produce an
-                  // empty field, and every later column shifts one place.
-                  values = new string[10];
+                  // Split does not collapse separators, so two spaces or a tab followed by a comma
+                  // produce an empty field, and every later column shifts one place.
                   splitChars = new char[] { '\t', ',', ' ', ';' };
                   values = linecustom.Split(splitChars);
 
-                  equation_number = null;
+                  code_Spp = null;
                   // A line whose first field is empty or has a character that is not a letter or
-                  // digit shows a message and then continues. Its equation_number stays null, so
+                  // digit shows a message and then continues. Its code_Spp stays null, so
                   // the IsNullOrEmpty check below drops the line.
                   if (!string.IsNullOrEmpty(values[0]) && BiomassUtilities.IsOnlyLetterorDigit(values[0]))
                   {
-                    equation_number = values[0];
-                    equation_number = equation_number.ToUpper();
+                    code_Spp = values[0].ToUpper();
                   }
                   else
                   {
@@ -317,7 +294,7 @@ namespace BRIDATIX
                   // height unit, biomass unit. A shorter line throws IndexOutOfRangeException
                   // here, which the outer catch reports, and the import ends with only the earlier
                   // lines added.
-                  _deciUnit = values[2];
+                  _diamUnit = values[2];
                   _heigthUnit = values[3];
                   _massUnit = values[4];
 
@@ -327,9 +304,9 @@ namespace BRIDATIX
                   // are rejected.
                   if (int.TryParse(values[1], out id_Eq))
                   {
-                    if (!string.IsNullOrEmpty(equation_number))
+                    if (!string.IsNullOrEmpty(code_Spp))
                     {
-                      if (_deciUnit == "mm" || _deciUnit == "cm")
+                      if (_diamUnit == "mm" || _diamUnit == "cm")
                       {
                         if (_heigthUnit == "cm" || _heigthUnit == "m")
                         {
@@ -350,7 +327,7 @@ namespace BRIDATIX
 
                             // The checks above allow only two values per unit, so the fallback in
                             // each conditional is the other allowed unit.
-                            Units unitDeci = _deciUnit == "cm" ? Units.cm : Units.mm;
+                            Units unitDiam = _diamUnit == "cm" ? Units.cm : Units.mm;
                             Units unitHeigth = (_heigthUnit == "m" ? Units.m : Units.cm);
                             Units unitBiomass = (_massUnit == "kg" ? Units.kg : Units.gr);
 
@@ -359,19 +336,19 @@ namespace BRIDATIX
                             // dictionary gets an entry for it.
                             if (ValidingNbParameterInFile(Parameters.Count, id_Eq))
                             {
-                              nouedUnits = new NouedUnits(unitDeci, unitHeigth, unitBiomass);
+                              nouedUnits = new NouedUnits(unitDiam, unitHeigth, unitBiomass);
                               // Codes are upper-cased before they are used as keys, so "sab" and
                               // "SAB" are the same key. A repeated code throws ArgumentException
                               // from Add and ends the import through the outer catch. Because the
                               // unit entry is added before the parameter entry, a duplicate caught
                               // here leaves both dictionaries consistent.
-                              CustomUnitParmDic.Add(equation_number, nouedUnits);
+                              CustomUnitParmDic.Add(code_Spp, nouedUnits);
                               equationP = new Dictionary<int, List<double>>();
                               // Each code holds exactly one equation. The inner dictionary is
                               // keyed by equation number so that the equation id travels with its
                               // parameters.
                               equationP.Add(id_Eq, Parameters);
-                              CustomParamsDic.Add(equation_number, equationP);
+                              CustomParamsDic.Add(code_Spp, equationP);
 
 
                             }
@@ -482,7 +459,6 @@ namespace BRIDATIX
     {
 
       OpenFileDialog Fd_open = null;
-      Exception ex = null;
       try
       {
         string SelectFileName = null;
@@ -502,10 +478,8 @@ namespace BRIDATIX
         return SelectFileName;
 
       }
-      catch (Exception exc)
+      catch (Exception ex)
       {
-
-        ex = exc;
         System.Diagnostics.Debug.WriteLine(ex.Message);
         MessageBox.Show("error: BiomassUtilities::OpeningFileDialog():   " + ex.Message);
       }
@@ -515,7 +489,6 @@ namespace BRIDATIX
     public static string SavingFileDialog()
     {
       SaveFileDialog Fd_Save = null;
-      Exception ex = null;
       try
       {
         string outputFilename = null;
@@ -533,10 +506,8 @@ namespace BRIDATIX
         return outputFilename;
 
       }
-      catch (Exception exc)
+      catch (Exception ex)
       {
-
-        ex = exc;
         System.Diagnostics.Debug.WriteLine(ex.Message);
         MessageBox.Show("error: BiomassUtilities::SelectFilebutton_Click():   " + ex.Message);
       }
