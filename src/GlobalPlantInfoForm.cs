@@ -72,7 +72,7 @@ namespace BRIDATIX
         #region  Dispose
 
         /// <summary>
-        /// Dispose runs kc inside a try so that base.Dispose still runs if disposing a child form
+        /// Dispose runs ReleaseResources inside a try so that base.Dispose still runs if disposing a child form
         /// throws.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -83,7 +83,7 @@ namespace BRIDATIX
                 try
                 {
                
-                    kc();
+                    ReleaseResources();
 
                 }
                 finally
@@ -97,7 +97,7 @@ namespace BRIDATIX
         /// This releases the designer components and the help, area and data objects this form
         /// created; each one is checked for null because any of them may never have been opened.
         /// </summary>
-        void kc()
+        void ReleaseResources()
         {
                 if (components != null)
                 {
@@ -1131,7 +1131,7 @@ namespace BRIDATIX
             {
                 // Stratified sampling uses the per-stratum mortality and tree counts, so the
                 // global mortality and total-tree inputs are zeroed and disabled.
-                MortalRateNumUpDown.Value = (Decimal)_NullValue;
+                MortalRateNumUpDown.Value = _NullValue;
                 MortalRateNumUpDown.Enabled = false;
                 MortalityRateLabel.Enabled = false;
                 TotTreeNbTxtBox.Clear();
@@ -1152,7 +1152,7 @@ namespace BRIDATIX
                     if (_treeNbBox != null && _mortalRateUpDown != null)
                     {
                         _treeNbBox.Clear();
-                        _mortalRateUpDown.Value = (Decimal)_NullValue;
+                        _mortalRateUpDown.Value = _NullValue;
                         int _nbStrat = (int)nbStratUpDown.Value;
 
                         // to enable tree number insertion in each strata
@@ -1187,9 +1187,6 @@ namespace BRIDATIX
         // into the comboBox
         private void LoadSpecies_in_SpeciescomboBox()
         {
-            string _cloneEnglishName = null;
-            Exception _exp = null;
-            Dictionary<int, string>.ValueCollection _valueCol = null;
             try
             {
                 // going to initialize specie dictionary if necessary 
@@ -1204,19 +1201,16 @@ namespace BRIDATIX
                 SpeciescomboBox.Items.Clear();
                 // The combo lists the dictionary values in enumeration order, and the 1-based
                 // selection mapping depends on that order matching the keys.
-                _valueCol = BiomassUtilities.CloneDic.Values;
-                foreach (string _cloneName in _valueCol)
+                foreach (string _cloneName in BiomassUtilities.CloneDic.Values)
                 {
-                    _cloneEnglishName = _cloneName;
-                    SpeciescomboBox.Items.Add(_cloneEnglishName);
+                    SpeciescomboBox.Items.Add(_cloneName);
                 }
                 // set to default 
                 SpeciescomboBox.Select(0, 0);
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show(" Error: GlobalPlantInfoForm::LoadSpecies_in_SpeciescomboBox():  " + ex.Message);
             }
         }
@@ -1226,7 +1220,6 @@ namespace BRIDATIX
             string[] _inputLines = null;    // tree's data string array
             ResultCase _resultcase = ResultCase.NOK;
 
-            Exception _exp = null;
             try
             {
                 // Lines is read twice: this sized array is replaced by the control's own Lines
@@ -1312,8 +1305,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::getCloneTreeData_from_DiamHeightRichTextBox():    " + ex.Message);
             }
             return ResultCase.NOK;
@@ -1346,7 +1338,6 @@ namespace BRIDATIX
         {
             // The number of strata is reset to 2, the minimum of nbStratUpDown; setting a value
             // outside 2..10 would throw.
-            const int _months = 2;
 
             // Number of strata, tree numbers and mortality update objets
             // become vibled and enable 
@@ -1355,11 +1346,10 @@ namespace BRIDATIX
             TotTreeNbTxtBox.Enabled = true;
             TotTreeNbLabel1.Enabled = true;
             NbStratLabel.Enabled = false;
-            Decimal _val = (Decimal)_months;
             // Assigning a different value fires nbStratUpDown_ValueChanged, which calls
             // SettingEnableStrataRSampleObjets and re-enables strata controls before the lines
             // below hide them again; this order must be kept.
-            nbStratUpDown.Value = _val;
+            nbStratUpDown.Value = nbStratUpDown.Minimum;
             nbStratUpDown.Enabled = false;
 
             // disable all strata objetc updown
@@ -1373,7 +1363,6 @@ namespace BRIDATIX
 
             const int _NullValue = 0;
             int _i, _j, _nbTreeTotal;
-            Exception _exp = null;
 
             try
             {
@@ -1408,7 +1397,7 @@ namespace BRIDATIX
                     {
 
                         _mortailityValue = _mortalRateUpDown.Value;
-                        if (_mortailityValue != (Decimal)_NullValue)
+                        if (_mortailityValue != _NullValue)
                         {
                             // The mortality control holds a percentage from 0 to 40, so it is
                             // divided by 100 here to get a 0..0.4 fraction.
@@ -1446,8 +1435,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::SavingStratumdata:   " + ex.Message);
             }
             return ResultCase.NOK;
@@ -1477,13 +1465,12 @@ namespace BRIDATIX
                     Dictionary<int, List<double>> _diamClassMeanDic = new Dictionary<int, List<double>>();
 
                     // Diamclass Dictionnary is filled by CalculatingBiomassValues_Strat() method
-                    double _errSquare = 0.0, _errmean = 0.0, _biomVar = 0.0;
-                    double _meanBiomValue = plantData.CalculatingBiomassValues_Strat(ref _errSquare, ref _errmean,
-                        ref _biomVar, LiveNbTrees, _diamClassMeanDic);
+                    double _meanWnn = 0.0, _sdMean = 0.0, _totalBiom = 0.0;
+                    double _studentT = plantData.CalculatingBiomassValues_Strat(ref _meanWnn, ref _sdMean,
+                        ref _totalBiom, LiveNbTrees, _diamClassMeanDic);
 
 
-                    double _totalbiom = _errmean;
-                    double  _biomHa   = _totalbiom * _meanBiomValue;
+                    double  _icTotalBiom   = _sdMean * _studentT;
 
                     // Area is always kept in hectares, whatever unit the text box shows, so each
                     // per-hectare figure below divides by hectares.
@@ -1491,9 +1478,9 @@ namespace BRIDATIX
 
                     // Area is non-zero here because Calculatebutton_Click only calls this method
                     // when Area != 0.0.
-                    double _totalBiomVar = _biomVar / _areaHa;
-                    double _biomHaVar  = _totalbiom / _areaHa;
-                    double _biomPerHaVar = _biomHaVar * _meanBiomValue;
+                    double _biomHa = _totalBiom / _areaHa;
+                    double _sdMeanHa  = _sdMean / _areaHa;
+                    double _icBiomPerHa = _sdMeanHa * _studentT;
 
                     string _nameTitle = null;
                     string _nameDiamClassPlant = null;
@@ -1506,8 +1493,8 @@ namespace BRIDATIX
                                           " ** Mean biomass per tree per stratum(kg) ";
 
                         _nameTitle = "Results";
-                        _nameValues = new List<string>(BuildingStringBiomValues_StratRSamplingEN(_errSquare, _biomVar, _biomHa,
-                            _totalBiomVar, _biomPerHaVar, _diamClassMeanDic));
+                        _nameValues = new List<string>(BuildingStringBiomValues_StratRSamplingEN(_meanWnn, _totalBiom, _icTotalBiom,
+                            _biomHa, _icBiomPerHa, _diamClassMeanDic));
                     }
                     if (BiomassUtilities.Lng == "Francais")
                     {
@@ -1515,8 +1502,8 @@ namespace BRIDATIX
                                           " ** Biomasse moyenne par arbre par strate(kg)";
 
                         _nameTitle = "Résultats";
-                        _nameValues = new List<string>(BuildingStringBiomValues_StratRSamplingFR(_errSquare, _biomVar, _biomHa,
-                            _totalBiomVar, _biomPerHaVar, _diamClassMeanDic));
+                        _nameValues = new List<string>(BuildingStringBiomValues_StratRSamplingFR(_meanWnn, _totalBiom, _icTotalBiom,
+                            _biomHa, _icBiomPerHa, _diamClassMeanDic));
                     }
 
 
@@ -1534,8 +1521,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                Exception _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "error: GlobalPlantInfoForm::Calculatebutton_Click:   " + ex.Message);
             }
         }
@@ -1544,18 +1530,17 @@ namespace BRIDATIX
         // Calculation done  each time before being displayed 
         private void ProcessingBiomass_SimpleRSampling()
         {
-            double _areaRate = 0.0;
+            double _survivalRate = 0.0;
             try
             {
                 // First computing number of live trees 
                 // supposing equals number of trees for each diameter class
 
                 Decimal _value = MortalRateNumUpDown.Value;
-                // Despite its name, _areaRate is the surviving fraction of trees: 30 % mortality
-                // gives 0.70.
-                _areaRate = 1.0 - ((double)_value / 100.0); // if 30% mortality => remain 70% 
+                // _survivalRate is the surviving fraction of trees: 30 % mortality gives 0.70.
+                _survivalRate = 1.0 - ((double)_value / 100.0); // if 30% mortality => remain 70% 
 
-                double _dblLivenb = (double)TotalNbTrees * _areaRate;
+                double _dblLivenb = (double)TotalNbTrees * _survivalRate;
                 int _intLivenb   = (int)_dblLivenb;
                 // The product is rounded by BiomassUtilities.RoundingToInt, given both the exact
                 // value and its truncation: 1000 trees at 12.5 % gives 875.0, and 999 trees at
@@ -1569,22 +1554,21 @@ namespace BRIDATIX
                     // Filling tree biomas datas
                     // inside plantDataDic
                     plantData.Filling_TreeBiomassPlant(CloneSelected);
-                    double _errsq = 0.0, _errSquare = 0.0, _errAux = 0.0, _errVar = 0.0;
-                    double _errmean = plantData.CalculatingBiomassValues_Simple(ref _errsq, ref _errSquare, ref _errAux, ref _errVar, LiveNbTrees);
+                    double _mean = 0.0, _sdMean = 0.0, _var = 0.0, _totalBiom = 0.0;
+                    double _studentT = plantData.CalculatingBiomassValues_Simple(ref _mean, ref _sdMean, ref _var, ref _totalBiom, LiveNbTrees);
 
 
                     // The spread returned by reference is already scaled to the whole plantation;
                     // times t it gives the ± of the total, and per-hectare values divide by Area below.
-                    double _totalbiom = _errSquare;
-                    double _biomHa = _totalbiom * _errmean;
+                    double _icTotalBiom = _sdMean * _studentT;
 
                     double _areaHa = Area;
 
                     // Area is in hectares here and is non-zero, because Calculatebutton_Click
                     // checks it before calling.
-                    double _totalBiomVar = _errVar / _areaHa;
-                    double _biomHaVar  = _totalbiom / _areaHa;
-                    double _biomPerHaVar = _biomHaVar * _errmean;
+                    double _biomHa = _totalBiom / _areaHa;
+                    double _sdMeanHa  = _sdMean / _areaHa;
+                    double _icBiomPerHa = _sdMeanHa * _studentT;
 
                     string _nameTitle = null;
                     string _comput = null;
@@ -1592,14 +1576,12 @@ namespace BRIDATIX
                     if (BiomassUtilities.Lng == "English")
                     {
                         _nameTitle = "Results";
-                        // The arguments are passed by position, and their meaning is fixed by this
-                        // order rather than by the parameter names of the builder.
-                        _comput = BuildingStringBiomValues_SimpleRSamplingEN(_errsq, _errVar, _biomHa, _totalBiomVar, _biomPerHaVar);
+                        _comput = BuildingStringBiomValues_SimpleRSamplingEN(_mean, _totalBiom, _icTotalBiom, _biomHa, _icBiomPerHa);
                     }
                     if (BiomassUtilities.Lng == "Francais")
                     {
                         _nameTitle = "Résultats";
-                        _comput = BuildingStringBiomValues_SimpleRSamplingFR(_errsq, _errVar, _biomHa, _totalBiomVar, _biomPerHaVar);
+                        _comput = BuildingStringBiomValues_SimpleRSamplingFR(_mean, _totalBiom, _icTotalBiom, _biomHa, _icBiomPerHa);
                     }
 
                     TextForm _textForm = new TextForm("", _comput);
@@ -1613,8 +1595,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                Exception _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::Calculatebutton_Click:   " + ex.Message);
             }
         }
@@ -1622,7 +1603,6 @@ namespace BRIDATIX
         private string BuildingStringBiomValues_SimpleRSamplingEN(double mean, double TotalBiom, double ICTotalBiom,
                                                double biomHa, double ICBiomPerHa)
         {
-            Exception _exp = null;
             try
             {
                 // Inputs are in kilograms and are divided by 1000 to give metric tonnes, so 2 500
@@ -1676,8 +1656,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::BuildingStringBiomValues_SimpleRSamplingEN()   " + ex.Message);
             }
             // On an exception null is returned and is handed straight to TextForm.
@@ -1687,7 +1666,6 @@ namespace BRIDATIX
         private string BuildingStringBiomValues_SimpleRSamplingFR(double mean, double TotalBiom, double ICTotalBiom,
                                                double biomHa, double ICBiomPerHa)
         {
-            Exception _exp = null;
             try
             {
                 // The input is in kilograms and is divided by 1000 to give metric tonnes, the same
@@ -1737,8 +1715,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::BuildingStringBiomValues_SimpleRSamplingFR()   " + ex.Message);
             }
             return null;
@@ -1817,7 +1794,6 @@ namespace BRIDATIX
 
         private void Calculatebutton_Click(object sender, EventArgs e)
         {
-            Exception _exp = null;
             try
             {
                 // plantData is recreated lazily here because editing the tree text disposes it and
@@ -1874,8 +1850,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::Calculatebutton_Click:   " + ex.Message);
             }
         }
@@ -1888,12 +1863,11 @@ namespace BRIDATIX
         private void CalculAreaButton_Click(object sender, EventArgs e)
         {
             CalculateAreaForm _areaForm;
-            Exception _exp = null;
             try
             {
                 _areaForm = new CalculateAreaForm();
                 // The new form is stored in areaForm so that the FormClosed handler can read its
-                // Area, and so that kc can dispose it; opening it again replaces the reference
+                // Area, and so that ReleaseResources can dispose it; opening it again replaces the reference
                 // without disposing the earlier one.
                 areaForm = _areaForm;
                 if (_areaForm != null)
@@ -1914,8 +1888,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::CalculAreaButton_Click():   " + ex.Message);
             }
         }
@@ -1923,7 +1896,6 @@ namespace BRIDATIX
         private void areaForm_OnFormClosed(object sender, FormClosedEventArgs e)
         {
             string _valAreaStr = null;
-            Exception _exp = null;
 
             try
             {
@@ -1946,15 +1918,13 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::areaForm_OnFormClosed():   " + ex.Message);
             }
         }
 
         private void AreaTextBox_TextChanged(object sender, EventArgs e)
         {
-            Exception _exp = null;
             double _val;
             try
             {
@@ -1976,8 +1946,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: Changement de texte de la case de la surface!" + ex.Message);
             }
         }
@@ -1985,7 +1954,6 @@ namespace BRIDATIX
 
         private void AreaTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Exception _exp = null;
             try
             {
                 // A non-digit, non-control key is first blocked; the '.' or ',' case below then
@@ -2008,15 +1976,13 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::AreaTextBox_KeyPress:   " + ex.Message);
             }
         }
 
         private void AreaTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            Exception _exp = null;
             try
             {
                 // Validate that the input is a valid decimal number 
@@ -2060,8 +2026,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::AreaTextBox_Validating:   " + ex.Message);
             }
         }
@@ -2141,7 +2106,6 @@ namespace BRIDATIX
 
         private void TreeNbBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Exception _exp = null;
             try
             {
                 // Only digits and control keys such as Backspace are allowed, so tree counts stay
@@ -2153,8 +2117,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::TreeNbBox_KeyPress:   " + ex.Message);
             }
         }
@@ -2239,7 +2202,6 @@ namespace BRIDATIX
         private void AreaUnitRadButton_CheckedChanged(object sender, EventArgs e)
         {
             string _valAreaStr = null;
-            Exception _exp = null;
             try
             {
                 // Area stays in hectares; changing the unit only changes how the value is shown,
@@ -2258,8 +2220,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( "Error: GlobalPlantInfoForm::AreaUnitRadButton_CheckedChanged():   " + ex.Message);
             }
         }
@@ -2398,8 +2359,7 @@ namespace BRIDATIX
                 mmDiamUnitButton.Checked = true;
                 cmHeightUnitButton.Checked = true;
 
-                Decimal _val = (Decimal)_NullValue;
-                MortalRateNumUpDown.Value = _val;
+                MortalRateNumUpDown.Value = _NullValue;
 
                 // Reloading the combo clears its items, and CloneSelected stays 0 from
                 // InitializeData until the user picks a clone again.
@@ -2416,8 +2376,7 @@ namespace BRIDATIX
             }
             catch (Exception ex)
             {
-                Exception _exp = ex;
-                Debug.WriteLine(_exp.Message);
+                Debug.WriteLine(ex.Message);
                 MessageBox.Show( " Error: GlobalPlantInfoForm::ResetButton_Click():  " + ex.Message);
             }
         }
