@@ -8,14 +8,6 @@ namespace BRIDATIX
     partial class DataStrctPlantation
     {
         /// <summary>
-        /// Two-sided 95 % Student t value for df degrees of freedom.
-        /// </summary>
-        private Double Degreeoffreedom(int df)
-        {
-            return BiomassStatistics.GettingStudentT(df);
-        }
-
-        /// <summary>
         /// Rebuilds the per-tree biomass for stratified sampling, keyed by stratum then by tree
         /// number, as Filling_TreeBiomassPlant does for simple sampling.
         /// </summary>

@@ -1397,24 +1397,21 @@ namespace BRIDATIX
                 double D_chap=0;
                 double H_chap=0;
 
-                double temp=0;
                 double totalBiomass = 0;
 
                 Int32 numE = stemDataList.Count;
                 foreach (NoeudStemData noued in stemDataList)
                 {
-                    temp = noued._Diameter;
-                    D_chap = temp + D_chap;
+                    D_chap = noued._Diameter + D_chap;
 
-                    temp = noued._Height;
-                    H_chap = temp + H_chap;
+                    H_chap = noued._Height + H_chap;
 
 
                 }
 
-                D_chap = D_chap / (double)numE;
+                D_chap = D_chap / numE;
 
-                H_chap = H_chap / (double)numE;
+                H_chap = H_chap / numE;
 
                 double puissD_chap = Pow(D_chap, ParamB) * ParamA;
                 double puissH_chap = Pow(H_chap, ParamC) * puissD_chap;
@@ -1456,23 +1453,20 @@ namespace BRIDATIX
                 double D_chap=0;
                 double H_chap=0;
 
-                double temp;
                 double totalBiomass = 0.0;
                 Int32 numE = stemDataList.Count;
                 foreach (NoeudStemData noued in stemDataList)
                 {
-                    temp = noued._Diameter;
-                    D_chap = temp + D_chap;
+                    D_chap = noued._Diameter + D_chap;
 
-                    temp = noued._Height;
-                    H_chap = temp + H_chap;
+                    H_chap = noued._Height + H_chap;
 
 
                 }
 
-                D_chap = D_chap / (double)numE;
+                D_chap = D_chap / numE;
 
-                H_chap = H_chap / (double)numE;
+                H_chap = H_chap / numE;
 
                 totalBiomass = Log(Total_nb_stem + 1.0) * ((Pow(D_chap, 2.0) * H_chap * ParamB) + ParamA);
                 //convert kg into ton
@@ -1509,35 +1503,29 @@ namespace BRIDATIX
                 double sumHbar = 0;
                 double sum_FC_d_h = 0;
                 
-                double d_bar, height, diam;
+                double height, diam;
 
                 Int32 numE = stemDataList.Count;
 
                 foreach (NoeudStemData noued in stemDataList)
                 {
-                    d_bar = noued._Diameter;
-                    diam = d_bar;
+                    diam = noued._Diameter;
                     sumDbar = diam +sumDbar;
 
                     height = noued._Height;
-                    double h_bar=height;
-                    sumHbar = h_bar + sumHbar;
-                    double d2=d_bar;
-                    double d3 = d_bar;
-                    double h1 = height;
-                    // For each stem: log-volume term Ca + Cb * ln(d^2 * h). Here d2 and d3 are
-                    // both the diameter, so the product is d squared times h. A zero diameter or
+                    sumHbar = height + sumHbar;
+                    // For each stem: log-volume term Ca + Cb * ln(d^2 * h). A zero diameter or
                     // zero height gives ln(0) = -Infinity, and Exp of that is 0.
-                    double temp1 = Log(d3 * d2 * h1) * Cb + Ca;
+                    double temp1 = Log(diam * diam * height) * Cb + Ca;
                     // CF multiplies each back-transformed stem value before it is summed.
                     sum_FC_d_h = Exp(temp1) * CF + sum_FC_d_h;
                 }
 
 
                 double x_bar_d, x_bar_h;
-                x_bar_d = sumDbar / (double)numE;
+                x_bar_d = sumDbar / numE;
 
-                x_bar_h = sumHbar / (double)numE;
+                x_bar_h = sumHbar / numE;
 
 
                  // The linear predictor uses the mean diameter and mean height of the kept stems,
@@ -1578,8 +1566,8 @@ namespace BRIDATIX
 
         /// <summary>
         /// Simple random sampling statistics over plantTreeBiomass. The ref outputs are reset
-        /// first, so a caller sees zeros if the body fails. The return value is the value from
-        /// Degreeoffreedom for n - 1, where n is the number of sampled trees.
+        /// first, so a caller sees zeros if the body fails. The return value is the Student t for
+        /// n - 1 degrees of freedom, where n is the number of sampled trees.
         /// </summary>
         public Double CalculatingBiomassValues_Simple(ref double mean, ref double SDMean, ref double var, ref double TotalBiom, int Current_Nb_plant)
         {
@@ -1603,21 +1591,18 @@ namespace BRIDATIX
                     // divided by n or n - 1, and it is stored in var as it stands. Example:
                     // biomasses 0.2, 0.4 and 0.6 give a mean of 0.4 and a sum of 0.04 + 0 + 0.04 =
                     // 0.08.
-                    double temp = plantTreeBiomass.Select(x => (x.Value - mean2) * (x.Value - mean2)).Sum();
-                    double temp3 = temp;
-                    var = temp3;
+                    var = plantTreeBiomass.Select(x => (x.Value - mean2) * (x.Value - mean2)).Sum();
 
                     double sqrtSD = Math.Sqrt(var);
 
                     // The spread is scaled up to the whole plantation: N * sqrt(SS) / n. With N =
                     // 1000 plants, SS = 0.08 and n = 3, this gives 1000 * 0.2828 / 3 ≈ 94.3.
-                    SDMean = (double)(Current_Nb_plant) * (sqrtSD / (double)orignalPlantNumber);
+                    SDMean = Current_Nb_plant * (sqrtSD / orignalPlantNumber);
                     // The plantation total is the mean tree biomass times the current plant count.
                     // Example: 0.4 t * 1000 = 400 t.
-                    TotalBiom = (double)Current_Nb_plant * mean;
+                    TotalBiom = Current_Nb_plant * mean;
                 }
-            double Result = Degreeoffreedom(orignalPlantNumber-1);
-                return Result;
+                return BiomassStatistics.GettingStudentT(orignalPlantNumber-1);
           }
             catch (Exception weightEstimation)
             {
@@ -1634,7 +1619,7 @@ namespace BRIDATIX
         /// Stratified sampling statistics. For each stratum, one list is added to statisValues in
         /// this order: weight, mean, sum of squares, weighted total. Adding a stratum key that is
         /// already in statisValues throws, so the caller must pass an empty dictionary. The return
-        /// value is the value from Degreeoffreedom for the rounded effective degrees of freedom.
+        /// value is the Student t for the rounded effective degrees of freedom.
         /// </summary>
         public Double CalculatingBiomassValues_Strat(ref double meanWnn, ref double SDMean, ref double TotalBiom, Int32 Current_Nb_plant,
                                                       Dictionary<int,List<double>> statisValues)
@@ -1648,7 +1633,6 @@ namespace BRIDATIX
                 double weightedVar=0.0;
                 double collectedWVar = 0.0;
                 double totalweiVar = 0.0;
-                double temp = 0.0;
                 meanWnn = 0.0;
                 TotalBiom = 0.0;
 
@@ -1670,24 +1654,18 @@ namespace BRIDATIX
                         Dictionary<Int32, Double> treeBiomassValue = StratplantTreeBiomass[sKey];
                         //CO4=AVERAGE(D7:D15)
                         Int32 orignalPlantNumber = treeBiomassValue.Count;
-                        double mean2 = treeBiomassValue.Average(x => x.Value);
-
-                        double mean = mean2;
+                        double mean = treeBiomassValue.Average(x => x.Value);
 
                         // As in the simple case, this is an undivided sum of squared deviations
                         // for the trees of this stratum.
-                        double temp2 = treeBiomassValue.Select(x => (x.Value - mean2) * (x.Value - mean2)).Sum();
-                        double temp3 = temp2;
-
-                        
-                        double SDMeanVar = temp3;
+                        double SDMeanVar = treeBiomassValue.Select(x => (x.Value - mean) * (x.Value - mean)).Sum();
                         
                         double sqrtSD = Math.Sqrt(SDMeanVar);
 
                         // The spread is scaled by the total plant count N, not by the size of the
                         // stratum. The weight squared below then brings it back to the stratum's
                         // share.
-                        double SDmean2 = (double)(Current_Nb_plant) * (sqrtSD / orignalPlantNumber);
+                        double SDmean2 = Current_Nb_plant * (sqrtSD / orignalPlantNumber);
 
                         double weightedTotBiom = numStem * mean;
 
@@ -1720,23 +1698,19 @@ namespace BRIDATIX
 
                     // Effective degrees of freedom: (sum of terms)^2 / sum(term^2 / (n_h - 1)).
                     // Example: two terms of 4 with n_h - 1 = 9 each give 64 / (16/9 + 16/9) = 18.
-                    double top2 = Math.Pow(totalweiVar, 2.0) / collectedWVar;
-                    temp = top2;
-
-                    double temp2p = temp;
+                    double effectiveDf = Math.Pow(totalweiVar, 2.0) / collectedWVar;
 
 
                     // The fractional value is turned into an int through
-                    // BiomassUtilities.RoundingToInt before it goes to Degreeoffreedom.
-                    int num1a = BiomassUtilities.RoundingToInt(temp2p, (int)temp2p);
+                    // BiomassUtilities.RoundingToInt before the Student t is read.
+                    int roundedDf = BiomassUtilities.RoundingToInt(effectiveDf, (int)effectiveDf);
 
                     // The standard deviation of the estimate is the square root of the summed
                     // weighted variances.
                     SDMean = Math.Sqrt(totalweiVar);
 
 
-                    double df = Degreeoffreedom(num1a);
-                    return df;
+                    return BiomassStatistics.GettingStudentT(roundedDf);
 
                 }
                
