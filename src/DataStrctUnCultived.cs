@@ -105,7 +105,7 @@ namespace BRIDATIX
         {
             Boolean ok = true;
             string[] dataOfLine = null;
-            string plotstr = null;
+            string sppCode = null;
             int plot;
             int ithTree;
             NoeudTreeData nodeTreeData = null;
@@ -137,7 +137,6 @@ namespace BRIDATIX
                             // blank line in the middle truncates the data.
                             if (str == "")
                                 break;
-                            dataOfLine = new string[6];
                             // Each separator counts on its own, so two spaces in a row produce an
                             // empty field. That shifts the later columns and usually fails the
                             // length or parse checks.
@@ -147,28 +146,28 @@ namespace BRIDATIX
                             // fields are rejected.
                             if (dataOfLine.Length > 5 && dataOfLine.Length % 2 == 0) //Verify if the number of data element on line is ok.
                             {
-                                plotstr = dataOfLine[1];
+                                sppCode = dataOfLine[1];
                                 // Only plot and tree must be integers here. Diameter type,
                                 // diameter and height are checked later in
                                 // ValidatingAndCreatingNoued.
-                                if (int.TryParse(dataOfLine[0], out plot) && !string.IsNullOrEmpty(plotstr) && int.TryParse(dataOfLine[2], out ithTree)) //Verify if data entered in ok state
+                                if (int.TryParse(dataOfLine[0], out plot) && !string.IsNullOrEmpty(sppCode) && int.TryParse(dataOfLine[2], out ithTree)) //Verify if data entered in ok state
                                 {
                                     // Species codes are matched in upper case, so "sab" and "SAB"
                                     // are the same species in every dictionary and equation
                                     // lookup.
-                                    plotstr = plotstr.ToUpper();
+                                    sppCode = sppCode.ToUpper();
                                     // A species already present in a plot has passed the database
                                     // check on an earlier line, so its later trees skip that
                                     // check.
                                     if (UnicultDataDic.ContainsKey(plot))
                                     {
                                         /* This plot already exist */
-                                        if (UnicultDataDic[plot].ContainsKey(plotstr))
+                                        if (UnicultDataDic[plot].ContainsKey(sppCode))
                                         {
                                             innerDic = null;
                                             innerDic = UnicultDataDic[plot];
                                             /* This specie already exist */
-                                            if (innerDic[plotstr].ContainsKey(ithTree))
+                                            if (innerDic[sppCode].ContainsKey(ithTree))
                                             {
                                                 if (BiomassUtilities.Lng == "English")
                                                 {
@@ -186,7 +185,7 @@ namespace BRIDATIX
                                                 nodeTreeData = this.ValidatingAndCreatingNoued(dataOfLine);
                                                 if (nodeTreeData != null)
                                                 {
-                                                    innerDic[plotstr].Add(ithTree, nodeTreeData);
+                                                    innerDic[sppCode].Add(ithTree, nodeTreeData);
                                                 }
                                                 else
                                                 {
@@ -199,7 +198,7 @@ namespace BRIDATIX
                                             ok = false;
                                             // A species new to this plot must exist among the
                                             // custom equations or in the built-in species table.
-                                            ok = this.Verifying_CodeSpp_inDB(plotstr);
+                                            ok = this.Verifying_CodeSpp_inDB(sppCode);
                                             if (ok == true)
                                             {
                                                 nodeTreeData = this.ValidatingAndCreatingNoued(dataOfLine);
@@ -207,7 +206,7 @@ namespace BRIDATIX
                                                 {
                                                     var inDic = new Dictionary<int, NoeudTreeData>();
                                                     inDic.Add(ithTree, nodeTreeData);
-                                                    UnicultDataDic[plot].Add(plotstr, inDic);
+                                                    UnicultDataDic[plot].Add(sppCode, inDic);
                                                 }
                                                 else
                                                 {
@@ -220,7 +219,7 @@ namespace BRIDATIX
                                                 // Returns true only once a custom equation for this
                                                 // code has been saved; otherwise loading stops at
                                                 // this line.
-                                                ok = this._Asking_ToCustomizeCodeSPP(plotstr);
+                                                ok = this._Asking_ToCustomizeCodeSPP(sppCode);
                                                 if (ok == true)
                                                 {
                                                     var inDic = new Dictionary<int, NoeudTreeData>();
@@ -228,7 +227,7 @@ namespace BRIDATIX
                                                     if (nodeTreeData2 != null)
                                                     {
                                                         inDic.Add(ithTree, nodeTreeData2);
-                                                        UnicultDataDic[plot].Add(plotstr, inDic);
+                                                        UnicultDataDic[plot].Add(sppCode, inDic);
                                                     }
                                                     else
                                                     {
@@ -247,7 +246,7 @@ namespace BRIDATIX
                                         ok = false;
                                         // The first line of a new plot goes through the same
                                         // species check as a new species in an existing plot.
-                                        ok = this.Verifying_CodeSpp_inDB(plotstr);
+                                        ok = this.Verifying_CodeSpp_inDB(sppCode);
                                         if (ok == true)
                                         {
                                             nodeTreeData = this.ValidatingAndCreatingNoued(dataOfLine);
@@ -259,7 +258,7 @@ namespace BRIDATIX
                                                 // validated, so a rejected line never leaves an
                                                 // empty plot behind.
                                                 UnicultDataDic.Add(plot, new Dictionary<string, Dictionary<int, NoeudTreeData>>());
-                                                UnicultDataDic[plot].Add(plotstr, inDic);
+                                                UnicultDataDic[plot].Add(sppCode, inDic);
                                             }
                                             else
                                             {
@@ -269,7 +268,7 @@ namespace BRIDATIX
                                         else /* Species invalid asking to customize new species*/
                                         {
                                             ok = false;
-                                            ok = this._Asking_ToCustomizeCodeSPP(plotstr);
+                                            ok = this._Asking_ToCustomizeCodeSPP(sppCode);
                                             if (ok == true)
                                             {
                                                 nodeTreeData = this.ValidatingAndCreatingNoued(dataOfLine);
@@ -278,7 +277,7 @@ namespace BRIDATIX
                                                     var inDic = new Dictionary<int, NoeudTreeData>();
                                                     inDic.Add(ithTree, nodeTreeData);
                                                     UnicultDataDic.Add(plot, new Dictionary<string, Dictionary<int, NoeudTreeData>>());
-                                                    UnicultDataDic[plot].Add(plotstr, inDic);
+                                                    UnicultDataDic[plot].Add(sppCode, inDic);
                                                 }
                                                 else
                                                 {
@@ -616,10 +615,6 @@ MessageBoxDefaultButton.Button1);
             Dictionary<int, double> innerDic2 = null;
             string strDiameter = null;
             NoeudTreeData node;
-            NoeudTreeData node2 = null;
-            NoeudTreeData node3;
-            NoeudTreeData node4;
-            NoeudTreeData node5;
             try
             {
                 //Cleaning previous TreeBiomass Dictionary
@@ -653,16 +648,14 @@ MessageBoxDefaultButton.Button1);
                                     foreach (var pair3 in pair2.Value)
                                     {
                                         ithTree = pair3.Key;
-                                        node4 = pair3.Value;
-                                        diameter = node4._Diameter;
-                                        node3 = pair3.Value;
-                                        height = node3._Height;
-                                        node5 = pair3.Value;
-                                        strDiameter = node5._typeDiam;
+                                        node = pair3.Value;
+                                        diameter = node._Diameter;
+                                        height = node._Height;
+                                        strDiameter = node._typeDiam;
                                         // A custom result of 0, for example from missing height on
                                         // a height equation, is stored without any warning.
-                                        double residu = CalculatingTreeBiomCustomized(spp, strDiameter, diameter, height);
-                                        innerDic2.Add(ithTree, residu);
+                                        double biomass = CalculatingTreeBiomCustomized(spp, strDiameter, diameter, height);
+                                        innerDic2.Add(ithTree, biomass);
                                     }
                                     TreeBiomass[plotUncult].Add(pair2.Key, innerDic2);
 
@@ -673,20 +666,18 @@ MessageBoxDefaultButton.Button1);
                                     foreach (var pair3 in pair2.Value)
                                     {
                                         ithTree = pair3.Key;
-                                        node2 = pair3.Value;
-                                        diameter = node2._Diameter;
                                         node = pair3.Value;
+                                        diameter = node._Diameter;
                                         height = node._Height;
-                                        node2 = pair3.Value;
-                                        strDiameter = node2._typeDiam;
-                                        double reduc = CalculatingTreeBiomass(pair2.Key, plotUncult, ithTree, strDiameter, diameter, height);
+                                        strDiameter = node._typeDiam;
+                                        double biomass = CalculatingTreeBiomass(pair2.Key, plotUncult, ithTree, strDiameter, diameter, height);
                                         // A built-in result of exactly 0 means the equation
                                         // refused the tree: wrong diameter type, height not above
                                         // 0, range declined, or an unhandled code. That zero is
                                         // reported and ends the calculation.
-                                        if (reduc != 0)
+                                        if (biomass != 0)
                                         {
-                                            innerDic.Add(ithTree, reduc);
+                                            innerDic.Add(ithTree, biomass);
                                         }
                                         else
                                         {
@@ -2374,22 +2365,21 @@ MessageBoxDefaultButton.Button1);
         /// </summary>
         public double CalculatingBiomassValues_Simple(ref double mean, ref double SDMean, int NbPlotInLand, Dictionary<int, double> BiomassPlotDic)
         {
-            double SD; int count; double sumSqrt;
+            int count; double sumSquares;
             try
             {
                 mean = 0;
                 SDMean = 0;
-                sumSqrt = 0;
+                sumSquares = 0;
                 if (BiomassPlotDic != null && BiomassPlotDic.Count >= 1)
                 {
                     count = BiomassPlotDic.Count;
                     mean = BiomassStatistics.CalculatingMean(BiomassPlotDic);
-                    sumSqrt = BiomassStatistics.CalculatingSumSquares(BiomassPlotDic, mean);
+                    sumSquares = BiomassStatistics.CalculatingSumSquares(BiomassPlotDic, mean);
                     // NbPlotInLand is passed to the standard-error calculation along with the
                     // sample count.
-                    SDMean = BiomassStatistics.CalculatingSDMean(count, NbPlotInLand, sumSqrt);
-                    SD = BiomassStatistics.GettingStudentT(count - 1);
-                    return SD;
+                    SDMean = BiomassStatistics.CalculatingSDMean(count, NbPlotInLand, sumSquares);
+                    return BiomassStatistics.GettingStudentT(count - 1);
                 }
             }
             catch (Exception e)

@@ -238,8 +238,6 @@ namespace BRIDATIX
         * ******************************************************************************************/
         void Showing_CustomEqForm()
         {
-            CustomizeEqForm form;
-            Exception error = null;
 
             try
             {
@@ -253,22 +251,19 @@ namespace BRIDATIX
                     if (custoEqForm != null) { custoEqForm.Dispose(); custoEqForm = null; }
                     if (custoEqForm == null) custoEqForm = new CustomizeEqForm();
 
-                    form = custoEqForm;
-                    if (form != null)
+                    if (custoEqForm != null)
                     {
                         if (BiomassUtilities.Lng == "Francais")
                         { 
-                            form = custoEqForm; 
-                            form.ApplyFrench("Francais"); 
+                            custoEqForm.ApplyFrench("Francais"); 
                         }
                         custoEqForm.Show();
                         custoEqForm.FormClosed += new FormClosedEventHandler(custoEqForm_OnFormClosed);
                     }
                 }
             }//End of try
-            catch (Exception e) 
+            catch (Exception error) 
             {
-                error = e;
                 Debug.WriteLine(error.Message);
                 MessageBox.Show("Error: GlobalUncultiInfoForm::Showing_CustomEqForm():   " + error.Message);
             }
@@ -646,16 +641,14 @@ namespace BRIDATIX
 
         private void Calculatebutton_Click(object sender, EventArgs e)
         {
-            double meanAreaResult = default(double);
-            double stddevAreaResult = default(double);
-            double meanTreeBiomass = default(double);
-            Exception error = null;
+            double totalBiom = default(double);
+            double icTotalBiom = default(double);
+            double meanBiomPerHa = default(double);
             TextForm resForm;
             string reponseStr;
             string labelStr;
             resForm = null;
-            error = null;
-            double sumTotalBiom, aux = default(double), total, ICTotalBiom;
+            double icBiomPerHa, sdMean = default(double), studentT;
             Dictionary<int, double> uncultBiomDic = null;
             
             labelStr = null;
@@ -698,20 +691,18 @@ namespace BRIDATIX
                                     // land and 0.04 ha (400 m²) plots give 250. If the plot is
                                     // larger than the land, the result is 0.
                                     int nbPlots = (int)(Area /PlotArea);
-                                    total = uncultData.CalculatingBiomassValues_Simple(ref meanTreeBiomass,
-                                        ref aux, nbPlots, uncultBiomDic);
+                                    studentT = uncultData.CalculatingBiomassValues_Simple(ref meanBiomPerHa,
+                                        ref sdMean, nbPlots, uncultBiomDic);
 
-                                    // The margin on the total comes from the two values that
-                                    // CalculatingBiomassValues_Simple returns, one through its
-                                    // return value and one through the aux ref parameter.
-                                    sumTotalBiom = aux * total;
+                                    // The margin per hectare is the standard error times the
+                                    // Student t that CalculatingBiomassValues_Simple returns.
+                                    icBiomPerHa = sdMean * studentT;
 
-                                    ICTotalBiom = sumTotalBiom;
                                     // Per-hectare mean times the land area in hectares gives the
                                     // total. For example, 12000 per ha over 10 ha gives 120000,
                                     // which the result builders print as 120.000 metric tons.
-                                    meanAreaResult = Area * meanTreeBiomass;
-                                    stddevAreaResult = sumTotalBiom * Area;
+                                    totalBiom = Area * meanBiomPerHa;
+                                    icTotalBiom = icBiomPerHa * Area;
 
                                     // Only "English" and "Francais" produce result text. With any
                                     // other language setting, reponseStr stays null when the
@@ -719,15 +710,15 @@ namespace BRIDATIX
                                     if (BiomassUtilities.Lng == "English")
                                     {
                                         labelStr = "Results";
-                                        reponseStr = BuildingStringBiomValues_SimpleRSamplingEN(meanTreeBiomass, ICTotalBiom,
-                                            meanAreaResult, stddevAreaResult);
+                                        reponseStr = BuildingStringBiomValues_SimpleRSamplingEN(meanBiomPerHa, icBiomPerHa,
+                                            totalBiom, icTotalBiom);
                                     }//End "if" Lng == "English"
 
                                     if (BiomassUtilities.Lng == "Francais")
                                     {
                                         labelStr = "Résulats";
-                                        reponseStr = BuildingStringBiomValues_SimpleRSamplingFR(meanTreeBiomass, ICTotalBiom,
-                                            meanAreaResult, stddevAreaResult);
+                                        reponseStr = BuildingStringBiomValues_SimpleRSamplingFR(meanBiomPerHa, icBiomPerHa,
+                                            totalBiom, icTotalBiom);
                                     }//End "if" Lng == "Francais"
 
                                     resForm = new TextForm("", reponseStr);
@@ -761,9 +752,8 @@ namespace BRIDATIX
                     }
                 } //End of "if" uncultData != null
             }//End of try
-            catch (Exception error1)
+            catch (Exception error)
             {
-                error = error1;
                 Debug.WriteLine(error.Message);
                 MessageBox.Show("error: GlobalUncultiInfoForm::Calculatebutton_Click:   " + error.Message);
             }
@@ -830,7 +820,6 @@ namespace BRIDATIX
         {
             OpenFileDialog openFileDialog;
             string fileName;
-            Exception error = null;
             try
             {
                 openFileDialog = new OpenFileDialog();
@@ -851,9 +840,8 @@ namespace BRIDATIX
                     }
                 }
             }//End of Try
-            catch (Exception error1)
+            catch (Exception error)
             {
-                error = error1;
                 Debug.WriteLine(error.Message);
                 MessageBox.Show("Error: GlobalUncultiInfoForm::CustoFileButoon_Click():   " + error.Message);
             }
