@@ -165,11 +165,10 @@ namespace BRIDATIX
                     switch (NbParams)
                     {
                         case 1:
-                            string caseContinue = ParamAbox.Text;
                             // An empty box makes double.Parse throw a FormatException, which shows
                             // the "format not correct" message. When any parse fails, the method
                             // returns null instead of a partial list.
-                            double double_a = double.Parse(caseContinue);                           
+                            double double_a = double.Parse(ParamAbox.Text);                           
                             listParamsValues = new List<double>(1);
 
                             listParamsValues.Add(double_a);
@@ -809,8 +808,6 @@ namespace BRIDATIX
 
         private void CloseButton_Click(object sender, EventArgs e)
         {
-            Exception ex = null;
-
             try
             {
 
@@ -823,10 +820,8 @@ namespace BRIDATIX
 
                 this.Close();
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-
-                ex = ex2;
                 Debug.WriteLine(ex.Message);
                 MessageBox.Show("Error: CloseButton_Click   :" + ex.Message);
             }

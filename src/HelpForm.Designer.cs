@@ -25,15 +25,15 @@ public class HelpForm : Form
 		try
 		{
 			this.InitializeComponent();
-			this.ApplyFrench(Lng:  BiomassUtilities.Lng);
-			this.Initialize_RapporRichTextBox_Text(Form_code:  Form_code);
+			this.ApplyFrench(BiomassUtilities.Lng);
+			this.Initialize_RapporRichTextBox_Text(Form_code);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				base.Dispose(disposing:  true);
+				base.Dispose(true);
 			}
 		}
 	}
@@ -44,14 +44,14 @@ public class HelpForm : Form
 		try
 		{
 			this.InitializeComponent();
-			this.ApplyFrench(Lng:  BiomassUtilities.Lng);
+			this.ApplyFrench(BiomassUtilities.Lng);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				base.Dispose(disposing:  true);
+				base.Dispose(true);
 			}
 		}
 	}

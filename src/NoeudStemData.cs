@@ -90,13 +90,9 @@ namespace BRIDATIX
 
         public string DisplayNoued()
         {
-            double x2;
-            double h2;
-            h2 = _Height;
-            x2 = _Diameter;
             // Convert.ToString uses the current culture, so the decimal separator may be a comma
             // under a French locale.
-            return (Convert.ToString(x2) + "  -   " + Convert.ToString(h2));
+            return (Convert.ToString(_Diameter) + "  -   " + Convert.ToString(_Height));
         }
         
       /// <summary>
@@ -106,15 +102,11 @@ namespace BRIDATIX
         public void printingNouedInFile(StreamWriter dataLoad)
         {
             // Write a string to the file.
-            double x2;
-            double h2;
-                    x2 = _Diameter;
                     // Tab-separated with a bare newline; the caller owns the writer and must flush
                     // or close it.
-                    dataLoad.Write(Convert.ToString(x2));
+                    dataLoad.Write(Convert.ToString(_Diameter));
                 dataLoad.Write('\t');
-                    h2 = _Height;
-                    dataLoad.Write(Convert.ToString(h2));
+                    dataLoad.Write(Convert.ToString(_Height));
                 dataLoad.Write('\n');
                 
            }

@@ -37,26 +37,19 @@ namespace BRIDATIX
 
         public void printingNoued()
         {
-            double dia;
-            double hei = _Height;
-            dia = _Diameter;
             // The three values are joined with no separator between them.
-            MessageBox.Show(_typeDiam + Convert.ToString(dia) + Convert.ToString(hei));
+            MessageBox.Show(_typeDiam + Convert.ToString(_Diameter) + Convert.ToString(_Height));
         }
 
         public void printingNouedInFile(StreamWriter dataLoad)
         {
             dataLoad.Write(_typeDiam);
             dataLoad.Write('\t');
-            double dia;
-            double hei;
-            dia = _Diameter;
             // Convert.ToString uses the current culture, so a comma may be the decimal separator;
             // the tab delimiter keeps that from splitting the field.
-            dataLoad.Write(Convert.ToString(dia));
+            dataLoad.Write(Convert.ToString(_Diameter));
             dataLoad.Write('\t');
-            hei = _Height;
-            dataLoad.Write(Convert.ToString(hei));
+            dataLoad.Write(Convert.ToString(_Height));
             // Ends with a bare newline, not Environment.NewLine, so every record ends in "\n" on
             // Windows too; a reader of this file must split on '\n' alone.
             dataLoad.Write('\n');
@@ -65,7 +58,7 @@ namespace BRIDATIX
         /// <summary>
         /// Holds no resources; the override point exists for subclasses.
         /// </summary>
-        protected virtual void Dispose(bool f)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

@@ -113,22 +113,16 @@ namespace BRIDATIX
             // OptionLangageMainForm
             // 
 
-            System.Drawing.Size size;
-            System.Drawing.SizeF sizeF;
-            sizeF = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleDimensions = sizeF;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            size = new System.Drawing.Size(509, 362);
-            this.ClientSize = size;
+            this.ClientSize = new System.Drawing.Size(509, 362);
             this.Controls.Add(this.HelpLabel);
             this.Controls.Add(this.HelpButton);
             this.Controls.Add(FrancaisButton);
             this.Controls.Add(EnglishButton);
          
-            System.Drawing.Size sz;
-            sz = new System.Drawing.Size(529, 404);
-            this.MaximumSize = sz;
+            this.MaximumSize = new System.Drawing.Size(529, 404);
             this.Name = "OptionLangageMainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " ENBIOCAL / BRIDATIX";
@@ -178,17 +172,14 @@ namespace BRIDATIX
         //********************************************************************
         public void LoadParameters()
         {
-            Exception exception = null;
-
             try
             {
                 // Recorded once at launch so later code can build paths from the start folder no
                 // matter what the current directory is.
                 BiomassUtilities.startPath = System.Windows.Forms.Application.StartupPath;
             }
-            catch (Exception e)
+            catch (Exception exception)
             {
-                exception = e;
                 Debug.WriteLine(exception.Message);
                 MessageBox.Show("Error: GlobalUncultiInfoForm::LoadParameters() : " + exception.Message);
             }
