@@ -1627,29 +1627,23 @@ namespace BRIDATIX
                 // so its keys must run from 1 in that same order.
                 _stb.AppendLine("Clone :   " + BiomassUtilities.CloneDic[CloneSelected]);
                 _stb.AppendLine("Location :   " + PlacetextBox.Text);
-                double _valA = Area;
                 // Area is printed in hectares even when the user typed square metres, since Area
                 // is always stored in hectares.
-                _stb.AppendLine("Total plantation area :   " + (_valA.ToString()) + "  Ha");
+                _stb.AppendLine("Total plantation area :   " + Area.ToString() + "  Ha");
                 _stb.AppendLine("Total number of live trees : " + Convert.ToString(LiveNbTrees));
 
                 _stb.AppendLine();
                 _stb.AppendLine();
                 _stb.AppendLine("---------------------------------------------------------------------------------------------------------------------");
 
-                double _valE = mean;
                 // "F1" and "F3" format with the current culture, so the decimal separator follows
                 // the user's Windows settings.
-                _stb.AppendLine("Mean Biomass per plant (kg) : " + _valE.ToString("F1"));
-                double _valC = ICTotalBiom;
-                double _ValB = TotalBiom;
-                _stb.AppendLine("Total Biomass of Plantation(metric ton) : " + _ValB.ToString("F3") + "  ±  " +
-                    _valC.ToString("F3")
+                _stb.AppendLine("Mean Biomass per plant (kg) : " + mean.ToString("F1"));
+                _stb.AppendLine("Total Biomass of Plantation(metric ton) : " + TotalBiom.ToString("F3") + "  ±  " +
+                    ICTotalBiom.ToString("F3")
                 );
-                double _valD = ICBiomPerHa;
-                double _valF = biomHa;
-                _stb.AppendLine("Biomass per Hectare : " + "(metric ton ha⁻¹) : " + _valF.ToString("F3") + "  ±  " +
-                _valD.ToString("F3")
+                _stb.AppendLine("Biomass per Hectare : " + "(metric ton ha⁻¹) : " + biomHa.ToString("F3") + "  ±  " +
+                ICBiomPerHa.ToString("F3")
             );
                 return _stb.ToString();
     
@@ -1678,9 +1672,6 @@ namespace BRIDATIX
 
                 StringBuilder _stb = new StringBuilder();
 
-                string _speciesName = null;
-                _speciesName = BiomassUtilities.CloneDic[CloneSelected];
-
                 _stb.AppendLine("      *** Résultats *** ");
                 _stb.AppendLine();
                 _stb.AppendLine();
@@ -1689,25 +1680,19 @@ namespace BRIDATIX
                 _stb.AppendLine("Méthode d'échantillonnage:   Échantillonnage aléatoire simple.");
                 _stb.AppendLine("Clone :   " + BiomassUtilities.CloneDic[CloneSelected]);
                 _stb.AppendLine("Localisation :   " + PlacetextBox.Text);
-                double _valA = Area;
-                _stb.AppendLine("Surface totale de la plantation:   " + (_valA.ToString()) + "  Ha");
+                _stb.AppendLine("Surface totale de la plantation:   " + Area.ToString() + "  Ha");
                 _stb.AppendLine("Nombre total d'arbres vivants : " + Convert.ToString(LiveNbTrees));
 
                 _stb.AppendLine();
                 _stb.AppendLine();
                 _stb.AppendLine("---------------------------------------------------------------------------------------------------------------------");
 
-                double _valE = mean;
-                _stb.AppendLine("Biomasse moyenne par plante(kg) : " + _valE.ToString("F1"));
-                double _valC = ICTotalBiom;
-                double _ValB = TotalBiom;
-                _stb.AppendLine("Biomasse totale de la plantation (tonne métrique) : " + _ValB.ToString("F3") + "  ±  " +
-                    _valC.ToString("F3")
+                _stb.AppendLine("Biomasse moyenne par plante(kg) : " + mean.ToString("F1"));
+                _stb.AppendLine("Biomasse totale de la plantation (tonne métrique) : " + TotalBiom.ToString("F3") + "  ±  " +
+                    ICTotalBiom.ToString("F3")
                 );
-                double _valD = ICBiomPerHa;
-                double _valF = biomHa;
-                _stb.AppendLine("Biomasse par Hectare " + "(tonne métrique ha⁻¹) : " + _valF.ToString("F3") + "  ±  " +
-                    _valD.ToString("F3")
+                _stb.AppendLine("Biomasse par Hectare " + "(tonne métrique ha⁻¹) : " + biomHa.ToString("F3") + "  ±  " +
+                    ICBiomPerHa.ToString("F3")
                 );
 
 
@@ -1862,26 +1847,24 @@ namespace BRIDATIX
 
         private void CalculAreaButton_Click(object sender, EventArgs e)
         {
-            CalculateAreaForm _areaForm;
             try
             {
-                _areaForm = new CalculateAreaForm();
+                areaForm = new CalculateAreaForm();
                 // The new form is stored in areaForm so that the FormClosed handler can read its
                 // Area, and so that ReleaseResources can dispose it; opening it again replaces the reference
                 // without disposing the earlier one.
-                areaForm = _areaForm;
-                if (_areaForm != null)
+                if (areaForm != null)
                 {
                     if (BiomassUtilities.Lng == "Francais")
                     { 
 						areaForm.ApplyFrench("Francais");
 						}
-                    _areaForm.Show();
+                    areaForm.Show();
                 }
 
                 // The handler is attached after Show, which works because the form cannot close
                 // before this method returns on the UI thread.
-                _areaForm.FormClosed += areaForm_OnFormClosed;
+                areaForm.FormClosed += areaForm_OnFormClosed;
                 // This form hides while the area calculator is open and is shown again in
                 // areaForm_OnFormClosed.
                 this.Hide();
@@ -2327,11 +2310,10 @@ namespace BRIDATIX
         {
             try
             {
-                HelpForm _helpForm = new HelpForm(6);
-                HelpForm = _helpForm;
-                if (_helpForm != null)
+                HelpForm = new HelpForm(6);
+                if (HelpForm != null)
                 {
-                    _helpForm.Show();
+                    HelpForm.Show();
                 }
             }
             catch (Exception ex)
