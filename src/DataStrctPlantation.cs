@@ -749,14 +749,12 @@ namespace BRIDATIX
 
                                 if (cmDiamUnit)
                                 {
-                                    double diameter = noued._Diameter;
-                                    noued._Diameter = diameter * 10.0;
+                                    noued._Diameter = noued._Diameter * 10.0;
                                 }
 
                                 if (mtHeightUnit)
                                 {
-                                    double height = noued._Height;
-                                    noued._Height = height * 100.0;
+                                    noued._Height = noued._Height * 100.0;
                                 }
 
                                 noued.printingNouedInFile(DataTextPrint);
@@ -808,14 +806,12 @@ namespace BRIDATIX
 
                                     if (cmDiamUnit)
                                     {
-                                        double diameter = noued._Diameter;
-                                        noued._Diameter = diameter * 10.0;
+                                        noued._Diameter = noued._Diameter * 10.0;
                                     }
 
                                     if (mtHeightUnit)
                                     {
-                                        double height = noued._Height;
-                                        noued._Height = height * 100.0;
+                                        noued._Height = noued._Height * 100.0;
                                     }
 
                                     noued.printingNouedInFile(DataTextPrint);
@@ -994,7 +990,6 @@ namespace BRIDATIX
         /// </summary>
         private Boolean _Asking_ToAcceptNbStems_outsideRange(string stratum, String Tree)
         {
-            Exception displayMessageBox = null;
             Boolean Accept = false;
             try
             {
@@ -1056,10 +1051,9 @@ namespace BRIDATIX
             }
             catch (Exception err)
             {
-                displayMessageBox = err;
-                Debug.WriteLine(displayMessageBox.Message);
+                Debug.WriteLine(err.Message);
 
-                MessageBox.Show("Error on method  _Asking_ToAcceptNbStems_outsideRange():  " + displayMessageBox.Message);
+                MessageBox.Show("Error on method  _Asking_ToAcceptNbStems_outsideRange():  " + err.Message);
             }
             return Accept;
         }
@@ -1070,7 +1064,6 @@ namespace BRIDATIX
         /// </summary>
         private Boolean _Asking_ToAcceptDiameter_outsideRange(string stratum, String Tree, Double diameter, Boolean cmDiamUnit)
         {
-            Exception displayMessageBox = null;
             Boolean Accept = false;
             try
             {
@@ -1153,10 +1146,9 @@ namespace BRIDATIX
             }
             catch (Exception err)
             {
-                displayMessageBox = err;
-                Debug.WriteLine(displayMessageBox.Message);
+                Debug.WriteLine(err.Message);
 
-                MessageBox.Show("Error on method  _Asking_ToAcceptDiameter_outsideRange:  " + displayMessageBox.Message);
+                MessageBox.Show("Error on method  _Asking_ToAcceptDiameter_outsideRange:  " + err.Message);
             }
             return Accept;
         }
@@ -1168,7 +1160,6 @@ namespace BRIDATIX
         /// </summary>
         private Boolean _Asking_ToAcceptHeight_outsideRange(string stratum, String Tree, Double height, Boolean mtHeightUnit)
         {
-            Exception displayMessageBox = null;
             Boolean Accept = false;
             try
             {
@@ -1250,10 +1241,9 @@ namespace BRIDATIX
             }
             catch (Exception err)
             {
-                displayMessageBox = err;
-                Debug.WriteLine(displayMessageBox.Message);
+                Debug.WriteLine(err.Message);
 
-                MessageBox.Show("Error on method  _Asking_ToAcceptHeight_outsideRange:  " + displayMessageBox.Message);
+                MessageBox.Show("Error on method  _Asking_ToAcceptHeight_outsideRange:  " + err.Message);
             }
             return Accept;
         }
@@ -1271,8 +1261,6 @@ namespace BRIDATIX
         public void Filling_TreeBiomassPlant(int IDClone)
         {
 
-            Exception LoadingTreeBiomass = null;
-
             try
             {
                 if (plantTreeBiomass != null){ if (plantTreeBiomass is IDisposable) { ((IDisposable)plantTreeBiomass).Dispose(); } plantTreeBiomass = null;}
@@ -1283,13 +1271,10 @@ namespace BRIDATIX
                     if (plantTreeBiomass != null && BiomassUtilities.CloneDic != null)
                     {
 
-                        Dictionary<int,KeyValuePair<int, List<NoeudStemData>>>.KeyCollection keyColl = plantDataDic.Keys;
                         double biomass = 0.0;
-                        foreach (Int32 s in keyColl)
+                        foreach (Int32 s in plantDataDic.Keys)
                         {
-                            KeyValuePair<Int32, List<NoeudStemData>> ValueStem = plantDataDic[s]; ;                    
-                            
-                            biomass = Calculating_TreeBiomass(IDClone, ValueStem);
+                            biomass = Calculating_TreeBiomass(IDClone, plantDataDic[s]);
                             plantTreeBiomass.Add(s, biomass);
                         }
                      }
@@ -1297,9 +1282,8 @@ namespace BRIDATIX
             }
             catch (Exception errCalryBiomass)
             {
-                LoadingTreeBiomass = errCalryBiomass;
-                Debug.WriteLine(LoadingTreeBiomass.Message);
-                MessageBox.Show("Error on method of Filling of  Tree Biomass dictionary:  " + LoadingTreeBiomass.Message);
+                Debug.WriteLine(errCalryBiomass.Message);
+                MessageBox.Show("Error on method of Filling of  Tree Biomass dictionary:  " + errCalryBiomass.Message);
             }
 
 
