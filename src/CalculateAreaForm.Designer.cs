@@ -88,8 +88,7 @@ namespace BRIDATIX
             double semiMajorAxis;
             try
             {
-                PolygonArea polygonArea = this.polygonArea;
-                if (polygonArea.coordArray == null)
+                if (this.polygonArea.coordArray == null)
                 {
                     this.LoadingCoordData_from_CoordinaRichTextBox();
                     if (this.long_latUnitButton.Checked)
@@ -531,10 +530,9 @@ namespace BRIDATIX
 
         private void CoordinaRichTextBox_TextChanged(object sender, EventArgs e)
         {
-            PolygonArea polygonArea = this.polygonArea;
-            if (polygonArea != null)
+            if (this.polygonArea != null)
             {
-                polygonArea.Dispose();
+                this.polygonArea.Dispose();
                 this.polygonArea = null;
                 this.Area = 0f;
             }
@@ -563,20 +561,16 @@ namespace BRIDATIX
             
             try
             {
-                PolygonArea polygonArea = this.polygonArea;
-                if (polygonArea != null)
+                if (this.polygonArea != null)
                 {
-                    polygonArea = this.polygonArea;
-                    polygonArea.Dispose();
+                    this.polygonArea.Dispose();
                     this.polygonArea = null;
                     this.Area = 0f;
                 }
-                polygonArea = this.polygonArea;
-                if (polygonArea == null)
+                if (this.polygonArea == null)
                 {
-                    PolygonArea polygonArea2 = new PolygonArea();
-                    this.polygonArea = polygonArea2;
-                    if (polygonArea2 != null)
+                    this.polygonArea = new PolygonArea();
+                    if (this.polygonArea != null)
                     {
                         this.LoadingCoordinateData();
                         // No area is announced when no coordinates were read or, for longitudes and
@@ -587,14 +581,12 @@ namespace BRIDATIX
                         }
                         if (this.long_latUnitButton.Checked)
                         {
-                            polygonArea = this.polygonArea;
-                            float areaUTM = (float)polygonArea.CalculatingPolygoAreaUTM();
+                            float areaUTM = (float)this.polygonArea.CalculatingPolygoAreaUTM();
                             Area = areaUTM / 10000f;
                         }
                         else
                         {
-                            polygonArea = this.polygonArea;
-                            float areaMeters = (float)polygonArea.CalculatingPolygoArea();
+                            float areaMeters = (float)this.polygonArea.CalculatingPolygoArea();
                             Area = areaMeters / 10000f;
                         }
                         if (BiomassUtilities.Lng == "English")
