@@ -947,14 +947,14 @@ MessageBoxDefaultButton.Button1);
         /// </summary>
         double CalculatingTreeBiomass(string spp, int Plot, int tree, string DiamType, double diameter, double height)
         {
-            double b, a;
+            double biomass;
             Units unitD, unitH;
             double ln_result, ln_result_low, ln_result_high, product;
             string range = null;
 
             try
             {
-                a = 0;
+                biomass = 0;
                 ln_result = 0;
                 ln_result_high = 0;
                 // Product form d² * h with two coefficients whose difference is returned. Example:
@@ -982,7 +982,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.002258;
                             ln_result_high = product * 0.018308;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -1010,7 +1010,7 @@ MessageBoxDefaultButton.Button1);
                         ln_result = Math.Log(diamel) * 2.38 + 4.68;
                         ln_result = Math.Exp(ln_result);
                         ln_result = ln_result / 1000;
-                        a = ln_result;
+                        biomass = ln_result;
 
                     }
                     else
@@ -1038,7 +1038,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.000499;
                             ln_result_high = product * 0.02172;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1069,7 +1069,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.000394;
                             ln_result_high = product * 0.022011;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1100,7 +1100,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.000526;
                             ln_result_high = product * 0.026724;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1131,7 +1131,7 @@ MessageBoxDefaultButton.Button1);
                             }
                             ln_result = Math.Pow(diamel, 2.17022) * Math.Pow(heel, 0.30955) * 0.11644;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -1160,7 +1160,7 @@ MessageBoxDefaultButton.Button1);
                             }
                             ln_result = Math.Pow(heel, 1.5153692) * Math.Pow(diamel, 1.5485591) * 0.0005904;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -1200,7 +1200,7 @@ MessageBoxDefaultButton.Button1);
                                 ln_result_high = Math.Pow(10, ln_result_high);
                                 ln_result = ln_result_high - ln_result_low;
                                 ln_result = ln_result / 1000;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                             else
                             {
@@ -1225,7 +1225,7 @@ MessageBoxDefaultButton.Button1);
                                 ln_result_low = product * 0.000343;
                                 ln_result_high = product * 0.024822;
                                 ln_result = ln_result_high - ln_result_low;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                         }
                         else
@@ -1259,7 +1259,7 @@ MessageBoxDefaultButton.Button1);
                                 }
                                 ln_result = Math.Pow(heel, -0.6207) * Math.Pow(diamel, 2.4408) * 16.134;
                                 ln_result = ln_result / 1000;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                             else
                             {
@@ -1288,7 +1288,7 @@ MessageBoxDefaultButton.Button1);
                                 ln_result_low = product * 0.000859;
                                 ln_result_high = product * 0.023468;
                                 ln_result = ln_result_high - ln_result_low;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                         }
                         else
@@ -1319,7 +1319,7 @@ MessageBoxDefaultButton.Button1);
                             ln1 = Math.Log(heel) * 0.3728;
                             ln_result = Math.Log(diamel) * 2.0483 - 2.3174 + ln1;
                             ln_result = Math.Exp(ln_result);
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1352,7 +1352,7 @@ MessageBoxDefaultButton.Button1);
                             // 1000.
                             ln_result = 412.93011 - diamel * 58.33215 + diamel * diamel * 0.85505 + heel * diamel * 0.12816;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1384,7 +1384,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.000356;
                             ln_result_high = product * 0.024903;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1414,7 +1414,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result = Math.Log10(diamel * diamel * heel) * 0.9923 + 1.3518;
                             ln_result = Math.Pow(10, ln_result);
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else if (DiamType == "DBH")
@@ -1433,7 +1433,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.0003428;
                             ln_result_high = product * 0.023684;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1464,7 +1464,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.001657;
                             ln_result_high = product * 0.018219;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1499,7 +1499,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_high = Math.Pow(heel, 0.8422) * Math.Pow(diamel, 1.3156) * 0.0194;
                             ln_result = ln_result_high + ln_result_low;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1525,7 +1525,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.0003031;
                             ln_result_high = product * 0.02267;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1556,7 +1556,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_high = Math.Pow(heel, 0.8049) * Math.Pow(diamel, 1.6677) * 0.0098;
                             ln_result = ln_result_high + ln_result_low;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -1581,7 +1581,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.001042;
                             ln_result_high = product * 0.018994;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1612,7 +1612,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_high = Math.Pow(heel, 0.6531) * Math.Pow(diamel, 1.6522) * 0.0215;
                             ln_result = ln_result_high + ln_result_low;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -1637,7 +1637,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.001048;
                             ln_result_high = product * 0.017147;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1670,7 +1670,7 @@ MessageBoxDefaultButton.Button1);
                                 }
                                 ln_result = Math.Pow(diamel, 0.8681) * Math.Pow(heel, 3.0970) * 0.0000003273;
                                 ln_result = ln_result / 1000;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                             else
                             {
@@ -1695,7 +1695,7 @@ MessageBoxDefaultButton.Button1);
                                 ln_result_low = product * 0.000303;
                                 ln_result_high = product * 0.018505;
                                 ln_result = ln_result_high - ln_result_low;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                         }
                         else
@@ -1725,7 +1725,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result = Math.Log10(diamel * diamel * heel) * 0.9326 + 1.2575;
                             ln_result = Math.Pow(10, ln_result);
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
 
@@ -1743,7 +1743,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.000379;
                             ln_result_high = product * 0.018577;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1776,7 +1776,7 @@ MessageBoxDefaultButton.Button1);
                                 }
                                 ln_result = Math.Pow(heel, 0.6639) * Math.Pow(diamel, 2.22387) * 0.34905;
                                 ln_result = ln_result / 1000;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                             else
                             {
@@ -1801,7 +1801,7 @@ MessageBoxDefaultButton.Button1);
                                 ln_result_low = product * 0.00051;
                                 ln_result_high = product * 0.020785;
                                 ln_result = ln_result_high - ln_result_low;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                         }
                         else
@@ -1837,7 +1837,7 @@ MessageBoxDefaultButton.Button1);
                                 }
                                 ln_result = diamel * 92.69 - 1561 - diamel * diamel * 2.473 + heel * diamel * 0.2362;
                                 ln_result = ln_result / 1000;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                             else
                             {
@@ -1864,7 +1864,7 @@ MessageBoxDefaultButton.Button1);
                                 ln_result_high = Math.Log10(surfaceBasalis) * 0.899 + 0.187;
                                 ln_result = Math.Pow(10, ln_result_high) - Math.Pow(10, ln_result_low);
                                 ln_result = ln_result / 1000;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                         }
                         else
@@ -1894,7 +1894,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result = Math.Log10(diamel * diamel * heel) * 1.0748 + 1.2138;
                             ln_result = Math.Pow(10, ln_result);
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else if (DiamType == "DBH")
@@ -1913,7 +1913,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.000275;
                             ln_result_high = product * 0.022124;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -1944,7 +1944,7 @@ MessageBoxDefaultButton.Button1);
                             double heel = ConvertingHeightUnits(Units.cm, height);
                             ln_result = diamel * 92.69 - 1561 - diamel * diamel * 2.473 + heel * diamel * 0.2362;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -1976,7 +1976,7 @@ MessageBoxDefaultButton.Button1);
                                 double heel = ConvertingHeightUnits(Units.cm, height);
                                 ln_result = diamel * 92.69 - 1561 - diamel * diamel * 2.473 + heel * diamel * 0.2362;
                                 ln_result = ln_result / 1000;
-                                a = ln_result;
+                                biomass = ln_result;
                             }
                             else
                                 return 0;
@@ -2004,7 +2004,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_high = Math.Log10(Pi_DbhDiv254) * 2.0038 + 2.876;
                             ln_result = Math.Pow(10, ln_result_high) + Math.Pow(10, ln_result_low);
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                     }
                     else
@@ -2030,7 +2030,7 @@ MessageBoxDefaultButton.Button1);
                         ln_result_high = Math.Pow(diamel, 2.649) * 44.726;
                         ln_result = ln_result_high - ln_result_low;
                         ln_result = ln_result / 1000;
-                        a = ln_result;
+                        biomass = ln_result;
                     }
 
                     else if (DiamType == "DBH")
@@ -2051,7 +2051,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.000669;
                             ln_result_high = product * 0.02971;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -2080,7 +2080,7 @@ MessageBoxDefaultButton.Button1);
                             }
                             ln_result = Math.Pow(heel, 1.346887) * Math.Pow(diamel, 1.233489) * 0.005941;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -2109,7 +2109,7 @@ MessageBoxDefaultButton.Button1);
                             product = Math.Pow(diamel, 2.0951) * 13.4382;
                             ln_result = Math.Pow(heel, -0.4311) * product;
                             ln_result = ln_result / 1000;
-                            a = ln_result;
+                            biomass = ln_result;
                         }
                         else
                             return 0;
@@ -2135,7 +2135,7 @@ MessageBoxDefaultButton.Button1);
                         }
                         ln_result = Math.Pow(diamel, 2.244) * 30.8;
                         ln_result = ln_result / 1000;
-                        a = ln_result;
+                        biomass = ln_result;
 
 
                     }
@@ -2157,7 +2157,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.001766;
                             ln_result_high = product * 0.014242;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -2188,7 +2188,7 @@ MessageBoxDefaultButton.Button1);
                             ln_result_low = product * 0.00132;
                             ln_result_high = product * 0.019949;
                             ln_result = ln_result_high - ln_result_low;
-                            a = ln_result;
+                            biomass = ln_result;
 
                         }
                         else
@@ -2214,7 +2214,7 @@ MessageBoxDefaultButton.Button1);
                         ln_result = Math.Log(diamel) * 2.7891 - 3.0539;
                         ln_result = Math.Exp(ln_result);
                         ln_result = ln_result / 1000;
-                        a = ln_result;
+                        biomass = ln_result;
 
                     }
                     else
@@ -2227,8 +2227,7 @@ MessageBoxDefaultButton.Button1);
                     return 0;
                 }
 
-                b = a;
-                return b;
+                return biomass;
             }
             catch (Exception e)
             {
