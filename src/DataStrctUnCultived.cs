@@ -49,7 +49,7 @@ namespace BRIDATIX
             }
             if (this.custoEqForm != null)
             {
-                ((IDisposable)this.custoEqForm).Dispose();
+                this.custoEqForm.Dispose();
             }
         }
 
@@ -475,14 +475,12 @@ MessageBoxDefaultButton.Button1);
         /// </summary>
         void Showing_CustomEqForm(string code_Spp)
         {
-            CustomizeEqForm custEqForm = null;
             try
             {
                 try
                 {
-                    custEqForm = new CustomizeEqForm(code_Spp);
-                    this.custoEqForm = custEqForm;
-                    if (custEqForm != null)
+                    this.custoEqForm = new CustomizeEqForm(code_Spp);
+                    if (this.custoEqForm != null)
                     {
                         if (BiomassUtilities.Lng == "Francais")
                         {
@@ -496,7 +494,7 @@ MessageBoxDefaultButton.Button1);
                     // Disposed even if ShowDialog throws, so the form handle is not left open.
                     if (this.custoEqForm != null)
                     {
-                        ((IDisposable)this.custoEqForm).Dispose();
+                        this.custoEqForm.Dispose();
                         this.custoEqForm = null;
                     }
                 }
