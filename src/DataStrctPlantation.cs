@@ -1675,7 +1675,7 @@ namespace BRIDATIX
                         // The denominator of the effective degrees of freedom adds term^2 / (n_h -
                         // 1). A stratum with a single tree divides by zero here, which gives
                         // Infinity in double arithmetic.
-                        collectedWVar = (Math.Pow(weightedVar, 2.0) / (double)(orignalPlantNumber - 1)) + collectedWVar;
+                        collectedWVar = (Math.Pow(weightedVar, 2.0) / (orignalPlantNumber - 1)) + collectedWVar;
 
                     }
 

@@ -1540,7 +1540,7 @@ namespace BRIDATIX
                 // _survivalRate is the surviving fraction of trees: 30 % mortality gives 0.70.
                 _survivalRate = 1.0 - ((double)_value / 100.0); // if 30% mortality => remain 70% 
 
-                double _dblLivenb = (double)TotalNbTrees * _survivalRate;
+                double _dblLivenb = TotalNbTrees * _survivalRate;
                 int _intLivenb   = (int)_dblLivenb;
                 // The product is rounded by BiomassUtilities.RoundingToInt, given both the exact
                 // value and its truncation: 1000 trees at 12.5 % gives 875.0, and 999 trees at

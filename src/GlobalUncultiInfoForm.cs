@@ -641,14 +641,14 @@ namespace BRIDATIX
 
         private void Calculatebutton_Click(object sender, EventArgs e)
         {
-            double totalBiom = default(double);
-            double icTotalBiom = default(double);
-            double meanBiomPerHa = default(double);
+            double totalBiom = 0.0;
+            double icTotalBiom = 0.0;
+            double meanBiomPerHa = 0.0;
             TextForm resForm;
             string reponseStr;
             string labelStr;
             resForm = null;
-            double icBiomPerHa, sdMean = default(double), studentT;
+            double icBiomPerHa, sdMean = 0.0, studentT;
             Dictionary<int, double> uncultBiomDic = null;
             
             labelStr = null;
