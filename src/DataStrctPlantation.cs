@@ -1567,15 +1567,13 @@ namespace BRIDATIX
 
                 if (plantTreeBiomass != null)
                 {
-                    double mean2 = plantTreeBiomass.Average(x => x.Value);
-
-                    mean = mean2; //CO4=AVERAGE(D7:D15)
+                    mean = BiomassStatistics.CalculatingMean(plantTreeBiomass); //CO4=AVERAGE(D7:D15)
 
                     // This is the plain sum of squared deviations from the sample mean. It is not
                     // divided by n or n - 1, and it is stored in var as it stands. Example:
                     // biomasses 0.2, 0.4 and 0.6 give a mean of 0.4 and a sum of 0.04 + 0 + 0.04 =
                     // 0.08.
-                    var = plantTreeBiomass.Select(x => (x.Value - mean2) * (x.Value - mean2)).Sum();
+                    var = BiomassStatistics.CalculatingSumSquares(plantTreeBiomass, mean);
 
                     double sqrtSD = Math.Sqrt(var);
 
@@ -1638,11 +1636,11 @@ namespace BRIDATIX
                         Dictionary<Int32, Double> treeBiomassValue = StratplantTreeBiomass[sKey];
                         //CO4=AVERAGE(D7:D15)
                         Int32 orignalPlantNumber = treeBiomassValue.Count;
-                        double mean = treeBiomassValue.Average(x => x.Value);
+                        double mean = BiomassStatistics.CalculatingMean(treeBiomassValue);
 
                         // As in the simple case, this is an undivided sum of squared deviations
                         // for the trees of this stratum.
-                        double SDMeanVar = treeBiomassValue.Select(x => (x.Value - mean) * (x.Value - mean)).Sum();
+                        double SDMeanVar = BiomassStatistics.CalculatingSumSquares(treeBiomassValue, mean);
                         
                         double sqrtSD = Math.Sqrt(SDMeanVar);
 
